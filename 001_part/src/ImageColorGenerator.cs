@@ -1,0 +1,96 @@
+using System;
+using System.Runtime.InteropServices;
+
+using LeicaGeosystems.Exceptions;
+using LeicaGeosystems.ApiFramework.Core;
+using LeicaGeosystems.ApiFramework.Visualizations.Styles;
+using LeicaGeosystems.Toolkits.Rendering;
+using CsUtility;
+using LeicaGeosystems.ApiFramework;
+
+/// <summary>
+/// This class implements the abstract IRenderColorGenerator and is responsible for generating a rendertype that can be
+/// integrated into the PointCloudRenderer. It implements the refcount stategy of the SCAN module. 
+/// </summary>
+class ImageColorGenerator : IRenderColorGenerator, IDisposable
+{
+    /// <summary>
+    /// Dispose never frees this pointer; only _Inner is released.
+    /// </summary>
+    public unsafe CyPointRenderData* _Data;
+    public IRenderColorGenerator _Inner;
+    public byte _Opacity;
+
+    public unsafe ImageColorGenerator(CyPointRenderData* pData,
+        IRenderColorGenerator inner, byte opacity)
+    {
+        _Data = pData;
+        _Inner = inner;
+        _Opacity = opacity;
+    }
+
+    /// <summary>
+    /// With no inner generator, Dispose has nothing to release.
+    /// </summary>
+    public unsafe ImageColorGenerator(CyPointRenderData* pData, byte opacity)
+    {
+        _Data = pData;
+        _Inner = null;
+
+        _Opacity = opacity;
+    }
+
+    /// <summary>
+    /// Helper method to dispose of unmanaged resources. Some of the rendercolorenerator's dispose of a color rearrangement array.
+    /// </summary>
+    private void DisposeUnmanaged()
+    {
+        // The inner generator is disposed only if it implements IDisposable. It is then cleared,
+        // so a second Dispose does not dispose it again.
+        if (_Inner != null)
+        {
+            IDisposable disposableRcGenerator = _Inner as IDisposable;
+            if (disposableRcGenerator != null)
+            {
+                disposableRcGenerator.Dispose();
+            }
+
+            _Inner = null;
+        }
+    }
+
+    /// <summary>
+    /// Proprietary implementation to determine whether a point is valid for rendering.
+    /// </summary>
+    [return: MarshalAs(UnmanagedType.U1)]
+    public virtual bool IsPointUsed()
+    {
+        // Every point counts as used; this generator filters nothing out.
+        return true;
+    }
+
+    /// <summary>
+    /// Dispose method to implement IDisposable interface.
+    /// </summary>
+    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+    {
+        if (disposing)
+        {
+            // Dispose managed resources.
+            DisposeUnmanaged();
+        }
+    }
+
+    /// <summary>
+    /// Dispose method to implement IDisposable interface.
+    /// </summary>
+    public void Dispose()
+    {
+        // Dispose managed resources.
+        Dispose(true);
+
+        // We are explicitly disposing this object so finalizer 
+        // is unnecessary.
+        System.GC.SuppressFinalize(this);
+    }
+}
