@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Runtime.InteropServices;
 
 using LeicaGeosystems.Exceptions;
@@ -56,6 +57,38 @@ class ImageColorGenerator : IRenderColorGenerator, IDisposable
             }
 
             _Inner = null;
+        }
+    }
+
+    /// <summary>
+    /// The record's colour comes from the inner generator when there is one, else from the render
+    /// data; either way it takes this generator's opacity.
+    /// </summary>
+    public virtual unsafe ImpRgbaData* ColorFor(ImpRgbaData* color, IList<FieldBuffer> buffers, int recordNumber)
+    {
+        if (_Inner != null)
+        {
+            _Inner.ColorFor(color, buffers, recordNumber);
+        }
+        else
+        {
+            ImpRgbData* rgb = Module1.GetRenderDataColor(_Data, recordNumber);
+            color->Red = rgb->Red;
+            color->Green = rgb->Green;
+            color->Blue = rgb->Blue;
+        }
+        color->Alpha = _Opacity;
+        return color;
+    }
+
+    /// <summary>
+    /// Fills count colours from pArea on, one record each from recordNumber on.
+    /// </summary>
+    public virtual unsafe void ColorsFor(int count, ImpRgbaData* pArea, IList<FieldBuffer> buffers, int recordNumber)
+    {
+        for (int i = 0; i < count; i++)
+        {
+            ColorFor(pArea + i, buffers, recordNumber + i);
         }
     }
 

@@ -642,6 +642,14 @@ internal partial class Module1
         isc(thisPtr, 0L);
     }
 
+    /// <summary>
+    /// The render data assignment that ClearCollection makes with 0.
+    /// </summary>
+    internal unsafe static void AssignRenderData(NativeRecord8F* thisPtr, long renderData)
+    {
+        isc(thisPtr, renderData);
+    }
+
     internal unsafe static NativeLayouts.ys* CopyHandleValueE(NativeLayouts.uv* a, NativeLayouts.ys* b)
     {
         *(long*)((void*)b) = *(long*)((void*)a);

@@ -104,7 +104,7 @@ internal partial class Module1
             }
             else
             {
-                toString(url.Split('?')[0], urlPortal);
+                toString(url.Split('?')[0], (cw*)urlPortal);
                 result = 1;
             }
         }

@@ -6,6 +6,17 @@ using System.Runtime.InteropServices;
 partial class Module1
 {
     /// <summary>
+    /// Operator new: size bytes from the unmanaged heap, freed by the one-argument delete.
+    /// </summary>
+    internal static unsafe void* @new(ulong size) {
+        return Marshal.AllocHGlobal((IntPtr)(long)size).ToPointer();
+    }
+
+    internal static unsafe void delete(void* pointer) {
+        Marshal.FreeHGlobal((IntPtr)pointer);
+    }
+
+    /// <summary>
     /// Calls the one-argument delete, which is a different overload from the two-argument one below
     /// that does nothing.
     /// </summary>

@@ -141,6 +141,14 @@ internal unsafe partial class Module1
 	{
 	}
 
+	/// <summary>
+	/// Empties the text that the panel shows, a native string at the panel's start.
+	/// </summary>
+	internal static unsafe void ClearScriptPanel(CImpScriptConsolePanel* panel)
+	{
+		ClearString((NativeLayouts.bc*)panel);
+	}
+
 	internal static unsafe void ReleaseScriptPanel(CImpScriptConsolePanel* panel)
 	{
 		kei(panel);
@@ -887,6 +895,36 @@ internal unsafe partial class Module1
 			}
 		}
 		return (CyPointCacheMgrPceUrlCache*)result;
+	}
+
+	/// <summary>
+	/// Same allocate-then-construct pattern for the 64-byte runnable that redraws a working set.
+	/// </summary>
+	internal static unsafe NativeRecord64B* CreateWorkingSetRunnable(CyPointWorkingSet* pSet)
+	{
+		NativeRecord64B* ptr = (NativeRecord64B*)@new(64ul);
+		bool constructed = false;
+		NativeRecord64B* result;
+		try
+		{
+			if (ptr != null)
+			{
+				result = ConstructWorkingSetRunnable(ptr, pSet);
+			}
+			else
+			{
+				result = null;
+			}
+			constructed = true;
+		}
+		finally
+		{
+			if (!constructed)
+			{
+				delete((void*)ptr);
+			}
+		}
+		return result;
 	}
 
 	[SecurityCritical]

@@ -5,11 +5,7 @@ partial class Module1
         return _Where;
     }
 
-    internal unsafe static void delete(void* A_0, void* A_1)
-    {
-    }
-
-    internal unsafe static void RegisterExitHandler()
+    internal unsafe static void RegisterSecondExitHandler()
     {
         _atexit_m((delegate*<void>)(&fdr));
     }
@@ -24,11 +20,6 @@ partial class Module1
     }
 
     internal unsafe static void DisposeOutOfRange(NativeLayouts.out_of_range* a)
-    {
-        izl((NativeLayouts.exception*)a);
-    }
-
-    internal unsafe static void DisposeRuntimeError(NativeLayouts.runtime_error* a)
     {
         izl((NativeLayouts.exception*)a);
     }
