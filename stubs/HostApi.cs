@@ -251,6 +251,7 @@ public static unsafe class ZfsFilterReader
 namespace clm_win32.services.sap
 {
     // The licence portal's SOAP client; nothing here calls a server.
+    [System.Web.Services.WebServiceBinding(Name = "ZFNOCLMService")]
     public class ZFNOCLMService : System.Web.Services.Protocols.SoapHttpClientProtocol
     {
         public ZFNOCLMService(string url, int timeout) { Url = url; Timeout = timeout; }
