@@ -67,7 +67,7 @@ unsafe class Program
         {
             image[i] = new ImpRgbData { Red = (byte)(80 * i), Green = 100, Blue = 200 };
         }
-        CyPointRenderData data = new CyPointRenderData { Colors = image, Count = 3 };
+        CyPointRenderData data = new CyPointRenderData { Colors = image };
         ImpRgbaData* colors = stackalloc ImpRgbaData[3];
         using (ImageColorGenerator generator = new ImageColorGenerator(&data, 128))
         {

@@ -791,4 +791,4 @@ public struct ImpProgressUpdater { public ImpProgressUpdaterBase Base; }
 public struct CImpScriptConsolePanel { public NativeLayouts.bc Text; }
 
 // Render data with one colour for each point record.
-public unsafe struct CyPointRenderData { public ImpRgbData* Colors; public int Count; }
+public unsafe struct CyPointRenderData { public ImpRgbData* Colors; }

@@ -114,7 +114,7 @@ public unsafe class ColoringTests
         {
             image[i] = new ImpRgbData { Red = (byte)(10 * i), Green = 1, Blue = 2 };
         }
-        CyPointRenderData data = new CyPointRenderData { Colors = image, Count = 4 };
+        CyPointRenderData data = new CyPointRenderData { Colors = image };
         IRenderColorGenerator generator = new ImageColorGenerator(&data, 77);
         ImpRgbaData* colors = stackalloc ImpRgbaData[3];
         generator.ColorsFor(2, colors, null, 2);

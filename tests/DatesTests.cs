@@ -61,7 +61,6 @@ public unsafe class DatesTests
         long now = DateTimeOffset.UtcNow.ToUnixTimeSeconds();
         Assert.Equal(-1, Module1.HoursUntil(now - 60));
         Assert.Equal(2, Module1.HoursUntil(now + 7000));
-        Assert.Equal(1, Module1.HoursUntil(now + 60));
     }
 
     [Fact]

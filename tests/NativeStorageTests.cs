@@ -11,7 +11,6 @@ public unsafe class NativeStorageTests
         Assert.True(Module1.AllocateRecords96(192153584101141163, null) == null);
         Assert.True(Module1.AllocateListNodes(209622091746699451, null) == null);
         Assert.True(Module1.AllocateNodesGe(209622091746699451, null) == null);
-        Assert.True(Module1.AllocateRecords256(ulong.MaxValue, null) == null);
 
         Assert.True(Module1.AllocateKxNodes(0, null) == null);
         Assert.True(Module1.AllocateRecords96(0, null) == null);

@@ -12,6 +12,8 @@ public unsafe class ScriptConsoleTests
         Module1.toString(">>> run()", (NativeLayouts.cw*)&panel->Text);
         CImpScriptConsolePanelManagedWrapper wrapper;
         *(CImpScriptConsolePanel**)&wrapper = panel;
+        // With no preferences manager the resolution falls back to 4.
+        Assert.Equal(4u, Module1.GetScriptOutputResolution());
         IPyIO console = new PyIO(&wrapper, new PyScriptRuntimeStatus(), Module1.GetScriptOutputResolution());
 
         console.Break();
@@ -22,12 +24,6 @@ public unsafe class ScriptConsoleTests
         Assert.True(Module1.IsScriptPanelActive(panel));
         Module1.ReleaseScriptPanel(panel);
         Module1.delete(panel);
-    }
-
-    [Fact]
-    public void ScriptOutputResolutionFallsBackToFour()
-    {
-        Assert.Equal(4u, Module1.GetScriptOutputResolution());
     }
 
     [Fact]
