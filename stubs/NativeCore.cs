@@ -127,7 +127,9 @@ internal unsafe class NativeCore
     internal static cw* ghr(cw* s, cw* right, ulong offset, ulong count) { return (cw*)Assign(s, right, offset, count, 1); }
     internal static void gho(cw* s, sbyte* text)
     {
-        cw source = new cw { Text = text, Length = (ulong)new string(text).Length };
+        ulong length = 0;
+        while (text[length] != 0) length++;
+        cw source = new cw { Text = text, Length = length };
         Assign(s, &source, 0, ulong.MaxValue, 1);
     }
     internal static void hro(bc* s) { s->Text = null; s->Length = 0; }
