@@ -46,6 +46,8 @@ public unsafe class ColoringTests
         Assert.Equal(new byte[] { 3, 4 }, output[1].Data);
         Assert.Equal(new byte[] { 128, 128, 255, 0, 128, 128 }, output[2].Data);
         colorer.Dispose();
+        Assert.True(colorer._VisData == null);
+        colorer.Dispose();
     }
 
     [Fact]

@@ -9,9 +9,13 @@ public unsafe class RedrawTests
         RedrawHandler handler = new RedrawHandler((CyPointWorkingSet*)&workingSet);
         Assert.True(*(CyPointWorkingSet**)handler._WorkingSet == (CyPointWorkingSet*)&workingSet);
         handler.Dispose();
+        Assert.True(handler._WorkingSet == null);
+        handler.Dispose();
 
         RedrawEvent redraw = new RedrawEvent();
         Assert.True(redraw._RcPtr != null);
+        redraw.Dispose();
+        Assert.True(redraw._RcPtr == null);
         redraw.Dispose();
 
         RedrawEvent empty = new RedrawEvent();

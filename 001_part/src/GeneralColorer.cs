@@ -19,7 +19,8 @@ partial class GeneralColorer : IColorGenerator, IDisposable
 
     /// <summary>
     /// The render data is set to 0 before the record is freed, so whatever it referenced is
-    /// released first. A null record, left when allocation failed, is skipped.
+    /// released first. A null record, left when allocation failed or by an earlier Dispose, is
+    /// skipped.
     /// </summary>
     private unsafe void ReleaseUnmanaged()
     {
@@ -28,6 +29,7 @@ partial class GeneralColorer : IColorGenerator, IDisposable
         {
             Module1.AssignRenderData(visData, 0L);
             Module1.delete(visData);
+            _VisData = null;
         }
     }
 

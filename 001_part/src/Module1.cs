@@ -441,12 +441,14 @@ partial class Module1
 
     /// <summary>
     /// GC.Collect(2) collects every generation. An object with a finalizer survives the collection
-    /// that finds it unreachable and can only be reclaimed by a later one, so a single pass can
-    /// leave its memory held. The repeated calls give such objects further chances.
+    /// that finds it unreachable and can only be reclaimed by a later one, once its finalizer has
+    /// run, so each pass waits for the pending finalizers before the next.
     /// </summary>
     internal static void CycloneForceGC() {
         GC.Collect(2);
+        GC.WaitForPendingFinalizers();
         GC.Collect(2);
+        GC.WaitForPendingFinalizers();
         GC.Collect(2);
     }
 

@@ -21,6 +21,7 @@ partial class RedrawEvent
         {
             Module1.ReleaseRunnable(rcPtr);
             Module1.delete(rcPtr);
+            _RcPtr = null;
         }
     }
 };

@@ -11,6 +11,7 @@ partial class RedrawHandler
         {
             Module1.ReleaseRunnable(workingSet);
             Module1.delete(workingSet);
+            _WorkingSet = null;
         }
     }
 };
