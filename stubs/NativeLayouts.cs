@@ -1,5 +1,5 @@
 // Stand-in for the host's native core: the layouts of its C++ types, as opaque blocks of
-// the sizes their names give (8 bytes where the name gives none). Generated from gaps.md, section 6.
+// the sizes their names give (8 bytes where the name gives none).
 using System.Runtime.InteropServices;
 
 namespace NativeLayouts
