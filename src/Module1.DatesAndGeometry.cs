@@ -479,22 +479,22 @@ partial class Module1
 
     internal unsafe static void FreeNodeGa(NativeLayouts.ga* a, NativeLayouts.fz* _Pnode)
     {
-        delete((void*)_Pnode);
+        delete(_Pnode);
     }
 
     internal unsafe static void FreeNodeGf(NativeLayouts.gf* a, NativeLayouts.ge* _Pnode)
     {
-        delete((void*)_Pnode);
+        delete(_Pnode);
     }
 
     internal unsafe static void FreeNodeGl(NativeLayouts.gl* a, NativeLayouts.hl* _Pnode)
     {
-        delete((void*)_Pnode);
+        delete(_Pnode);
     }
 
     internal unsafe static void FreeNodeGr(NativeLayouts.gr* a, NativeLayouts.gq* _Pnode)
     {
-        delete((void*)_Pnode);
+        delete(_Pnode);
     }
 
     internal static boost.date_time.special_values ToSpecialValue(long v)
@@ -871,7 +871,7 @@ partial class Module1
 
     internal unsafe static void FreeNewNode(NativeLayouts.en* a, NativeLayouts.gq* _Newnode)
     {
-        delete((void*)_Newnode);
+        delete(_Newnode);
     }
 
     internal unsafe static void ResetSharedPointers(boost.dc* ppx, LicenseData* p)
@@ -894,7 +894,7 @@ partial class Module1
         {
             gvs(x);
 
-            delete((void*)x);
+            delete(x);
         }
     }
 

@@ -79,7 +79,7 @@ internal unsafe partial class Module1
 				___CxxCallUnwindDelDtor((delegate* <void*, void>)(&ias), ptr);
 			}
 		}
-		return (CObject*)(void*)result;
+		return (CObject*)result;
 	}
 
 	internal static unsafe CRuntimeClass* GetConsolePanelRuntimeClass()
@@ -460,7 +460,7 @@ internal unsafe partial class Module1
 		{
 			if (!constructed)
 			{
-				delete((void*)ptr);
+				delete(ptr);
 			}
 		}
 		return result;
@@ -474,7 +474,7 @@ internal unsafe partial class Module1
 		if (victim != null)
 		{
 			kls(victim);
-			delete((void*)victim);
+			delete(victim);
 		}
 	}
 
@@ -534,7 +534,7 @@ internal unsafe partial class Module1
 		kmy(mapper);
 		if ((flags & 1) != 0)
 		{
-			delete((void*)mapper);
+			delete(mapper);
 		}
 		return mapper;
 	}
@@ -671,17 +671,17 @@ internal unsafe partial class Module1
 
 	internal static unsafe void FreeAreNode(NativeLayouts.arf* allocator, NativeLayouts.are* _Pnode)
 	{
-		delete((void*)_Pnode);
+		delete(_Pnode);
 	}
 
 	internal static unsafe void FreeArjNode(NativeLayouts.Block16Sized015* allocator, NativeLayouts.arj* _Pnode)
 	{
-		delete((void*)_Pnode);
+		delete(_Pnode);
 	}
 
 	internal static unsafe void FreeArnNode(NativeLayouts.aro* allocator, NativeLayouts.arn* _Pnode)
 	{
-		delete((void*)_Pnode);
+		delete(_Pnode);
 	}
 
 	internal static unsafe NativeLayouts.arh* InitAreIterator(NativeLayouts.arh* result, NativeLayouts.are* _Pnode, NativeLayouts.arg* _Plist)
@@ -891,7 +891,7 @@ internal unsafe partial class Module1
 		{
 			if (!constructed)
 			{
-				delete((void*)ptr);
+				delete(ptr);
 			}
 		}
 		return (CyPointCacheMgrPceUrlCache*)result;
@@ -921,7 +921,7 @@ internal unsafe partial class Module1
 		{
 			if (!constructed)
 			{
-				delete((void*)ptr);
+				delete(ptr);
 			}
 		}
 		return result;
@@ -1144,12 +1144,12 @@ internal unsafe partial class Module1
 
 	internal static unsafe void FreeAslNode(NativeLayouts.arz* allocator, NativeLayouts.asl* _Pnode)
 	{
-		delete((void*)_Pnode);
+		delete(_Pnode);
 	}
 
 	internal static unsafe void FreeAsmNode(NativeLayouts.asb* allocator, NativeLayouts.asm* _Pnode)
 	{
-		delete((void*)_Pnode);
+		delete(_Pnode);
 	}
 
 	internal static unsafe NativeLayouts.asu* InitAsmIterator(NativeLayouts.asu* result, NativeLayouts.asm* _Pnode, NativeLayouts.asq* _Plist)

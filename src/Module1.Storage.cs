@@ -116,8 +116,8 @@ internal partial class Module1
     [SpecialName]
     internal unsafe static CyPsSetInBasePtr* InitializeFromSource(CyPsSetInBasePtr* a, CyPsSetInBasePtr* A_0)
     {
-        *(long*)((void*)a) = 0L;
-        grd((NativeRecord8J*)((void*)a), *(long*)((void*)A_0));
+        *(long*)a = 0L;
+        grd((NativeRecord8J*)a, *(long*)A_0);
         return a;
     }
 
@@ -135,7 +135,7 @@ internal partial class Module1
     /// </summary>
     internal unsafe static NativeLayouts.bd* AssignIfDifferent(NativeLayouts.bd* a, NativeLayouts.bd* _Right)
     {
-        if ((IntPtr)((void*)a) != (IntPtr)((void*)_Right))
+        if (a != _Right)
         {
             glh(a, _Right, 0UL, ulong.MaxValue);
         }
@@ -226,7 +226,7 @@ internal partial class Module1
     /// </summary>
     internal unsafe static void ReleaseHeapNode(NativeLayouts.aew* a)
     {
-        delete((void*)(*(long*)((void*)a)));
+        delete(*(void**)a);
     }
 
     /// <summary>
@@ -234,7 +234,7 @@ internal partial class Module1
     /// </summary>
     internal unsafe static NativeLayouts.aeu* InitializeIteratorFromNode(NativeLayouts.aeu* a, NativeLayouts.afa* _Pnode, NativeLayouts.afb* _Plist)
     {
-        *(long*)((void*)a) = (long)((void*)_Pnode);
+        *(long*)a = (long)_Pnode;
         return a;
     }
 
@@ -292,11 +292,11 @@ internal partial class Module1
     /// </summary>
     internal unsafe static void CloseInfoHandle(CCycloneSMZfsInfo* thisPtr)
     {
-        ulong num = (ulong)(*(long*)((void*)thisPtr));
+        ulong num = (ulong)(*(long*)thisPtr);
         if (num != 0UL)
         {
             CloseHandle(num);
-            *(long*)((void*)thisPtr) = 0L;
+            *(long*)thisPtr = 0L;
         }
     }
 
@@ -316,7 +316,7 @@ internal partial class Module1
 
     internal unsafe static void FreeArrayStorage(ImpDArrayPnt3Dbl* thisPtr)
     {
-        mfr((ImpDArrayStorage*)((void*)thisPtr));
+        mfr((ImpDArrayStorage*)thisPtr);
     }
 
     /// <summary>
@@ -343,7 +343,7 @@ internal partial class Module1
 
     internal unsafe static void ResetInsertionConstraints(SECDockInsertionConstraints* thisPtr)
     {
-        mtt((SECDynGridInsertConstraints*)((void*)thisPtr));
+        mtt((SECDynGridInsertConstraints*)thisPtr);
     }
 
     /// <summary>
@@ -371,7 +371,7 @@ internal partial class Module1
     /// </summary>
     internal unsafe static NativeLayouts.afo* CopyIteratorValueA(NativeLayouts.afn* a, NativeLayouts.afo* b)
     {
-        *(long*)((void*)b) = *(long*)((void*)a);
+        *(long*)b = *(long*)a;
         return b;
     }
 
@@ -379,7 +379,7 @@ internal partial class Module1
     {
         // Only the stored pointer is read, and 32 is added to it; nothing else is dereferenced. A
         // stored value of 0x1000 gives 0x1020, and a zero field gives 32, not null.
-        return (NativeLayouts.bc*)((*(long*)((void*)thisPtr)) + 32L);
+        return (NativeLayouts.bc*)((*(long*)thisPtr) + 32L);
     }
 
     /// <summary>
@@ -388,7 +388,7 @@ internal partial class Module1
     /// </summary>
     internal unsafe static NativeLayouts.yi* CopyIteratorValueB(NativeLayouts.up* a, NativeLayouts.yi* b)
     {
-        *(long*)((void*)b) = *(long*)((void*)a);
+        *(long*)b = *(long*)a;
         return b;
     }
 
@@ -398,12 +398,12 @@ internal partial class Module1
     /// </summary>
     internal unsafe static void ReleaseNodeStorage(NativeLayouts.Block16Sized075* a)
     {
-        delete((void*)(*(long*)((void*)a)));
+        delete(*(void**)a);
     }
 
     internal unsafe static void ReleaseBlockStorage(NativeLayouts.Block16Sized065* a)
     {
-        delete((void*)(*(long*)((void*)a)));
+        delete(*(void**)a);
     }
 
     /// <summary>
@@ -413,13 +413,13 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal unsafe static bool IsSameHandleA(NativeLayouts.Block8Sized025* a, NativeLayouts.Block8Sized025* _Right)
     {
-        return (*(long*)((void*)a)) == (*(long*)((void*)_Right));
+        return *(long*)a == *(long*)_Right;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal unsafe static bool IsSameHandleB(NativeLayouts.Block8Sized015* a, NativeLayouts.Block8Sized015* _Right)
     {
-        return (*(long*)((void*)a)) == (*(long*)((void*)_Right));
+        return *(long*)a == *(long*)_Right;
     }
 
     /// <summary>
@@ -427,12 +427,12 @@ internal partial class Module1
     /// </summary>
     internal unsafe static void FreeNodeBufferA(NativeLayouts.afv* a, NativeLayouts.afu* _Pnode)
     {
-        delete((void*)_Pnode);
+        delete(_Pnode);
     }
 
     internal unsafe static void FreeNodeBufferB(NativeLayouts.xb* a, NativeLayouts.yj* _Pnode)
     {
-        delete((void*)_Pnode);
+        delete(_Pnode);
     }
 
     /// <summary>
@@ -440,7 +440,7 @@ internal partial class Module1
     /// </summary>
     internal unsafe static NativeLayouts.ny* InitializeFromDbRef(NativeLayouts.ny* a, ImpDbObjRef* _Parg, NativeLayouts._Container_base0* _Pvector)
     {
-        *(long*)((void*)a) = (long)((void*)_Parg);
+        *(long*)a = (long)_Parg;
         return a;
     }
 
@@ -449,13 +449,13 @@ internal partial class Module1
     /// </summary>
     internal unsafe static NativeLayouts.afx* InitializeFromNodeA(NativeLayouts.afx* a, NativeLayouts.afu* _Pnode, NativeLayouts.afw* _Plist)
     {
-        *(long*)((void*)a) = (long)((void*)_Pnode);
+        *(long*)a = (long)_Pnode;
         return a;
     }
 
     internal unsafe static NativeLayouts.abr* InitializeFromNodeB(NativeLayouts.abr* a, NativeLayouts.yj* _Pnode, NativeLayouts.zu* _Plist)
     {
-        *(long*)((void*)a) = (long)((void*)_Pnode);
+        *(long*)a = (long)_Pnode;
         return a;
     }
 
@@ -615,25 +615,25 @@ internal partial class Module1
     /// </summary>
     internal unsafe static NativeLayouts.yk* CopyHandleValueA(NativeLayouts.uq* a, NativeLayouts.yk* b)
     {
-        *(long*)((void*)b) = *(long*)((void*)a);
+        *(long*)b = *(long*)a;
         return b;
     }
 
     internal unsafe static NativeLayouts.yg* CopyHandleValueB(NativeLayouts.uh* a, NativeLayouts.yg* b)
     {
-        *(long*)((void*)b) = *(long*)((void*)a);
+        *(long*)b = *(long*)a;
         return b;
     }
 
     internal unsafe static NativeLayouts.yo* CopyHandleValueC(NativeLayouts.us* a, NativeLayouts.yo* b)
     {
-        *(long*)((void*)b) = *(long*)((void*)a);
+        *(long*)b = *(long*)a;
         return b;
     }
 
     internal unsafe static NativeLayouts.yq* CopyHandleValueD(NativeLayouts.ut* a, NativeLayouts.yq* b)
     {
-        *(long*)((void*)b) = *(long*)((void*)a);
+        *(long*)b = *(long*)a;
         return b;
     }
 
@@ -652,31 +652,31 @@ internal partial class Module1
 
     internal unsafe static NativeLayouts.ys* CopyHandleValueE(NativeLayouts.uv* a, NativeLayouts.ys* b)
     {
-        *(long*)((void*)b) = *(long*)((void*)a);
+        *(long*)b = *(long*)a;
         return b;
     }
 
     internal unsafe static NativeLayouts.yu* CopyHandleValueF(NativeLayouts.uw* a, NativeLayouts.yu* b)
     {
-        *(long*)((void*)b) = *(long*)((void*)a);
+        *(long*)b = *(long*)a;
         return b;
     }
 
     internal unsafe static NativeLayouts.yy* CopyHandleValueG(NativeLayouts.uy* a, NativeLayouts.yy* b)
     {
-        *(long*)((void*)b) = *(long*)((void*)a);
+        *(long*)b = *(long*)a;
         return b;
     }
 
     internal unsafe static NativeLayouts.zc* CopyHandleValueH(NativeLayouts.va* a, NativeLayouts.zc* b)
     {
-        *(long*)((void*)b) = *(long*)((void*)a);
+        *(long*)b = *(long*)a;
         return b;
     }
 
     internal unsafe static NativeLayouts.zg* CopyHandleValueI(NativeLayouts.vc* a, NativeLayouts.zg* b)
     {
-        *(long*)((void*)b) = *(long*)((void*)a);
+        *(long*)b = *(long*)a;
         return b;
     }
 
@@ -712,26 +712,26 @@ internal partial class Module1
 
     internal unsafe static NativeLayouts.acp* CopyHandleValueJ(NativeLayouts.acl* a, NativeLayouts.acp* b)
     {
-        *(long*)((void*)b) = *(long*)((void*)a);
+        *(long*)b = *(long*)a;
         return b;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal unsafe static bool IsSameHandleC(NativeLayouts.su* a, NativeLayouts.su* _Right)
     {
-        return (*(long*)((void*)a)) == (*(long*)((void*)_Right));
+        return *(long*)a == *(long*)_Right;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal unsafe static bool IsSameHandleD(NativeLayouts.Block8Sized018* a, NativeLayouts.Block8Sized018* _Right)
     {
-        return (*(long*)((void*)a)) == (*(long*)((void*)_Right));
+        return *(long*)a == *(long*)_Right;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal unsafe static bool IsSameHandleE(NativeLayouts.sq* a, NativeLayouts.sq* _Right)
     {
-        return (*(long*)((void*)a)) == (*(long*)((void*)_Right));
+        return *(long*)a == *(long*)_Right;
     }
 
     /// <summary>
@@ -739,7 +739,7 @@ internal partial class Module1
     /// </summary>
     internal unsafe static void ReleaseHandleA(aha* thisPtr)
     {
-        ulong num = (ulong)(*(long*)((void*)thisPtr));
+        ulong num = (ulong)(*(long*)thisPtr);
         if (num != 0UL)
         {
             mwf(num);
@@ -748,7 +748,7 @@ internal partial class Module1
 
     internal unsafe static void ReleaseHandleB(ahb* thisPtr)
     {
-        ulong num = (ulong)(*(long*)((void*)thisPtr));
+        ulong num = (ulong)(*(long*)thisPtr);
         if (num != 0UL)
         {
             mwf(num);
@@ -761,17 +761,17 @@ internal partial class Module1
     /// </summary>
     internal unsafe static void ReleasePointIteratorBlock(NativeLayouts.ahc* thisPtr)
     {
-        CyPointLodData.PointIterator* ptr = (CyPointLodData.PointIterator*)(*(long*)((void*)thisPtr));
+        CyPointLodData.PointIterator* ptr = (CyPointLodData.PointIterator*)(*(long*)thisPtr);
         if (ptr != null)
         {
             ifc(ptr);
-            delete((void*)ptr);
+            delete(ptr);
         }
     }
 
     internal unsafe static void ReleaseHandleC(ahe* thisPtr)
     {
-        ulong num = (ulong)(*(long*)((void*)thisPtr));
+        ulong num = (ulong)(*(long*)thisPtr);
         if (num != 0UL)
         {
             mwf(num);
@@ -784,116 +784,116 @@ internal partial class Module1
     /// </summary>
     internal unsafe static void FreeStorageA(NativeLayouts.Block16Sized072* a)
     {
-        delete((void*)(*(long*)((void*)a)));
+        delete(*(void**)a);
     }
 
     internal unsafe static void FreeStorageB(NativeLayouts.Block16Sized077* a)
     {
-        delete((void*)(*(long*)((void*)a)));
+        delete(*(void**)a);
     }
 
     internal unsafe static void FreeStorageC(NativeLayouts.Block16Sized084* a)
     {
-        delete((void*)(*(long*)((void*)a)));
+        delete(*(void**)a);
     }
 
     internal unsafe static void FreeStorageD(NativeLayouts.Block16Sized081* a)
     {
-        delete((void*)(*(long*)((void*)a)));
+        delete(*(void**)a);
     }
 
     internal unsafe static void FreeStorageE(NativeLayouts.Block16Sized093* a)
     {
-        delete((void*)(*(long*)((void*)a)));
+        delete(*(void**)a);
     }
 
     internal unsafe static void FreeStorageF(NativeLayouts.Block16Sized080* a)
     {
-        delete((void*)(*(long*)((void*)a)));
+        delete(*(void**)a);
     }
 
     internal unsafe static void FreeStorageG(NativeLayouts.Block16Sized089* a)
     {
-        delete((void*)(*(long*)((void*)a)));
+        delete(*(void**)a);
     }
 
     internal unsafe static void FreeStorageH(NativeLayouts.Block16Sized082* a)
     {
-        delete((void*)(*(long*)((void*)a)));
+        delete(*(void**)a);
     }
 
     internal unsafe static void FreeStorageI(NativeLayouts.Block16Sized061* a)
     {
-        delete((void*)(*(long*)((void*)a)));
+        delete(*(void**)a);
     }
 
     internal unsafe static void FreeStorageJ(NativeLayouts.Block16Sized083* a)
     {
-        delete((void*)(*(long*)((void*)a)));
+        delete(*(void**)a);
     }
 
     internal unsafe static void FreeStorageK(NativeLayouts.Block16Sized066* a)
     {
-        delete((void*)(*(long*)((void*)a)));
+        delete(*(void**)a);
     }
 
     internal unsafe static void FreeStorageL(NativeLayouts.Block16Sized076* a)
     {
-        delete((void*)(*(long*)((void*)a)));
+        delete(*(void**)a);
     }
 
     internal unsafe static void FreeStorageM(NativeLayouts.Block16Sized068* a)
     {
-        delete((void*)(*(long*)((void*)a)));
+        delete(*(void**)a);
     }
 
     internal unsafe static void FreeStorageN(NativeLayouts.Block16Sized067* a)
     {
-        delete((void*)(*(long*)((void*)a)));
+        delete(*(void**)a);
     }
 
     internal unsafe static void FreeStorageO(NativeLayouts.Block16Sized087* a)
     {
-        delete((void*)(*(long*)((void*)a)));
+        delete(*(void**)a);
     }
 
     internal unsafe static void FreeStorageP(NativeLayouts.Block16Sized099* a)
     {
-        delete((void*)(*(long*)((void*)a)));
+        delete(*(void**)a);
     }
 
     internal unsafe static void FreeStorageQ(NativeLayouts.Block16Sized078* a)
     {
-        delete((void*)(*(long*)((void*)a)));
+        delete(*(void**)a);
     }
 
     internal unsafe static NativeLayouts.ym* CopyHandleValueK(NativeLayouts.ur* a, NativeLayouts.ym* b)
     {
-        *(long*)((void*)b) = *(long*)((void*)a);
+        *(long*)b = *(long*)a;
         return b;
     }
 
     internal unsafe static NativeLayouts.yw* CopyHandleValueL(NativeLayouts.ux* a, NativeLayouts.yw* b)
     {
-        *(long*)((void*)b) = *(long*)((void*)a);
+        *(long*)b = *(long*)a;
         return b;
     }
 
     internal unsafe static NativeLayouts.za* CopyHandleValueM(NativeLayouts.uz* a, NativeLayouts.za* b)
     {
-        *(long*)((void*)b) = *(long*)((void*)a);
+        *(long*)b = *(long*)a;
         return b;
     }
 
     internal unsafe static NativeLayouts.ze* CopyHandleValueN(NativeLayouts.vb* a, NativeLayouts.ze* b)
     {
-        *(long*)((void*)b) = *(long*)((void*)a);
+        *(long*)b = *(long*)a;
         return b;
     }
 
     internal unsafe static NativeLayouts.zi* CopyHandleValueO(NativeLayouts.vd* a, NativeLayouts.zi* b)
     {
-        *(long*)((void*)b) = *(long*)((void*)a);
+        *(long*)b = *(long*)a;
         return b;
     }
 
@@ -919,85 +919,85 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal unsafe static bool IsSameHandleF(NativeLayouts.Block8Sized022* a, NativeLayouts.Block8Sized022* _Right)
     {
-        return (*(long*)((void*)a)) == (*(long*)((void*)_Right));
+        return *(long*)a == *(long*)_Right;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal unsafe static bool IsSameHandleG(NativeLayouts.Block8Sized012* a, NativeLayouts.Block8Sized012* _Right)
     {
-        return (*(long*)((void*)a)) == (*(long*)((void*)_Right));
+        return *(long*)a == *(long*)_Right;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal unsafe static bool IsSameHandleH(NativeLayouts.sx* a, NativeLayouts.sx* _Right)
     {
-        return (*(long*)((void*)a)) == (*(long*)((void*)_Right));
+        return *(long*)a == *(long*)_Right;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal unsafe static bool IsSameHandleI(NativeLayouts.Block8Sized026* a, NativeLayouts.Block8Sized026* _Right)
     {
-        return (*(long*)((void*)a)) == (*(long*)((void*)_Right));
+        return *(long*)a == *(long*)_Right;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal unsafe static bool IsSameHandleJ(NativeLayouts.Block8Sized027* a, NativeLayouts.Block8Sized027* _Right)
     {
-        return (*(long*)((void*)a)) == (*(long*)((void*)_Right));
+        return *(long*)a == *(long*)_Right;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal unsafe static bool IsSameHandleK(NativeLayouts.Block8Sized010* a, NativeLayouts.Block8Sized010* _Right)
     {
-        return (*(long*)((void*)a)) == (*(long*)((void*)_Right));
+        return *(long*)a == *(long*)_Right;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal unsafe static bool IsSameHandleL(NativeLayouts.Block8Sized016* a, NativeLayouts.Block8Sized016* _Right)
     {
-        return (*(long*)((void*)a)) == (*(long*)((void*)_Right));
+        return *(long*)a == *(long*)_Right;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal unsafe static bool IsSameHandleM(NativeLayouts.sv* a, NativeLayouts.sv* _Right)
     {
-        return (*(long*)((void*)a)) == (*(long*)((void*)_Right));
+        return *(long*)a == *(long*)_Right;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal unsafe static bool IsSameHandleN(NativeLayouts.sy* a, NativeLayouts.sy* _Right)
     {
-        return (*(long*)((void*)a)) == (*(long*)((void*)_Right));
+        return *(long*)a == *(long*)_Right;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal unsafe static bool IsSameHandleO(NativeLayouts.Block8Sized030* a, NativeLayouts.Block8Sized030* _Right)
     {
-        return (*(long*)((void*)a)) == (*(long*)((void*)_Right));
+        return *(long*)a == *(long*)_Right;
     }
 
     internal unsafe static NativeLayouts.aif* CopyHandleValueP(NativeLayouts.ahd* a, NativeLayouts.aif* b)
     {
-        *(long*)((void*)b) = *(long*)((void*)a);
+        *(long*)b = *(long*)a;
         return b;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal unsafe static bool IsSameHandleP(NativeLayouts.tb* a, NativeLayouts.tb* _Right)
     {
-        return (*(long*)((void*)a)) == (*(long*)((void*)_Right));
+        return *(long*)a == *(long*)_Right;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal unsafe static bool IsSameHandleQ(NativeLayouts.Block8Sized017* a, NativeLayouts.Block8Sized017* _Right)
     {
-        return (*(long*)((void*)a)) == (*(long*)((void*)_Right));
+        return *(long*)a == *(long*)_Right;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal unsafe static bool IsSameHandleR(NativeLayouts.Block8Sized028* a, NativeLayouts.Block8Sized028* _Right)
     {
-        return (*(long*)((void*)a)) == (*(long*)((void*)_Right));
+        return *(long*)a == *(long*)_Right;
     }
 
     /// <summary>
@@ -1005,62 +1005,62 @@ internal partial class Module1
     /// </summary>
     internal unsafe static void FreeNodeBufferC(NativeLayouts.Block16Sized007* a, NativeLayouts.yh* _Pnode)
     {
-        delete((void*)_Pnode);
+        delete(_Pnode);
     }
 
     internal unsafe static void FreeNodeBufferD(NativeLayouts.Block16Sized004* a, NativeLayouts.yp* _Pnode)
     {
-        delete((void*)_Pnode);
+        delete(_Pnode);
     }
 
     internal unsafe static void FreeNodeBufferE(NativeLayouts.Block16Sized016* a, NativeLayouts.yr* _Pnode)
     {
-        delete((void*)_Pnode);
+        delete(_Pnode);
     }
 
     internal unsafe static void FreeNodeBufferF(NativeLayouts.Block16Sized003* a, NativeLayouts.yt* _Pnode)
     {
-        delete((void*)_Pnode);
+        delete(_Pnode);
     }
 
     internal unsafe static void FreeNodeBufferG(NativeLayouts.Block16Sized012* a, NativeLayouts.yv* _Pnode)
     {
-        delete((void*)_Pnode);
+        delete(_Pnode);
     }
 
     internal unsafe static void FreeNodeBufferH(NativeLayouts.Block16Sized005* a, NativeLayouts.yx* _Pnode)
     {
-        delete((void*)_Pnode);
+        delete(_Pnode);
     }
 
     internal unsafe static void FreeNodeBufferI(NativeLayouts.xr* a, NativeLayouts.yz* _Pnode)
     {
-        delete((void*)_Pnode);
+        delete(_Pnode);
     }
 
     internal unsafe static void FreeNodeBufferJ(NativeLayouts.Block16Sized006* a, NativeLayouts.zb* _Pnode)
     {
-        delete((void*)_Pnode);
+        delete(_Pnode);
     }
 
     internal unsafe static void FreeNodeBufferK(NativeLayouts.xt* a, NativeLayouts.zd* _Pnode)
     {
-        delete((void*)_Pnode);
+        delete(_Pnode);
     }
 
     internal unsafe static void FreeNodeBufferL(NativeLayouts.xu* a, NativeLayouts.zf* _Pnode)
     {
-        delete((void*)_Pnode);
+        delete(_Pnode);
     }
 
     internal unsafe static void FreeNodeBufferM(NativeLayouts.xv* a, NativeLayouts.zh* _Pnode)
     {
-        delete((void*)_Pnode);
+        delete(_Pnode);
     }
 
     internal unsafe static void FreeNodeBufferN(NativeLayouts.xw* a, NativeLayouts.zj* _Pnode)
     {
-        delete((void*)_Pnode);
+        delete(_Pnode);
     }
 
     internal unsafe static void ReleaseInternalBlock(NativeLayouts.NativeBlock24Bytes100* thisPtr)
@@ -1070,131 +1070,131 @@ internal partial class Module1
 
     internal unsafe static NativeLayouts.ail* CopyHandleValueQ(NativeLayouts.agw* a, NativeLayouts.ail* b)
     {
-        *(long*)((void*)b) = *(long*)((void*)a);
+        *(long*)b = *(long*)a;
         return b;
     }
 
     internal unsafe static void FreeNodeBufferO(NativeLayouts.Block16Sized010* a, NativeLayouts.aim* _Pnode)
     {
-        delete((void*)_Pnode);
+        delete(_Pnode);
     }
 
     internal unsafe static NativeLayouts.acc* InitializeFromNodeC(NativeLayouts.acc* a, NativeLayouts.zf* _Pnode, NativeLayouts.aam* _Plist)
     {
-        *(long*)((void*)a) = (long)((void*)_Pnode);
+        *(long*)a = (long)_Pnode;
         return a;
     }
 
     internal unsafe static NativeLayouts.abq* InitializeFromNodeD(NativeLayouts.abq* a, NativeLayouts.yh* _Pnode, NativeLayouts.zt* _Plist)
     {
-        *(long*)((void*)a) = (long)((void*)_Pnode);
+        *(long*)a = (long)_Pnode;
         return a;
     }
 
     internal unsafe static NativeLayouts.aby* InitializeFromNodeE(NativeLayouts.aby* a, NativeLayouts.yx* _Pnode, NativeLayouts.aah* _Plist)
     {
-        *(long*)((void*)a) = (long)((void*)_Pnode);
+        *(long*)a = (long)_Pnode;
         return a;
     }
 
     internal unsafe static void FreeNodeBufferP(NativeLayouts.Block16Sized001* a, NativeLayouts.aig* _Pnode)
     {
-        delete((void*)_Pnode);
+        delete(_Pnode);
     }
 
     internal unsafe static NativeLayouts.abs* InitializeFromNodeF(NativeLayouts.abs* a, NativeLayouts.yl* _Pnode, NativeLayouts.zv* _Plist)
     {
-        *(long*)((void*)a) = (long)((void*)_Pnode);
+        *(long*)a = (long)_Pnode;
         return a;
     }
 
     internal unsafe static NativeLayouts.acv* InitializeFromNodeG(NativeLayouts.acv* a, NativeLayouts.acq* _Pnode, NativeLayouts.acs* _Plist)
     {
-        *(long*)((void*)a) = (long)((void*)_Pnode);
+        *(long*)a = (long)_Pnode;
         return a;
     }
 
     internal unsafe static NativeLayouts.abx* InitializeFromNodeH(NativeLayouts.abx* a, NativeLayouts.yv* _Pnode, NativeLayouts.aaf* _Plist)
     {
-        *(long*)((void*)a) = (long)((void*)_Pnode);
+        *(long*)a = (long)_Pnode;
         return a;
     }
 
     internal unsafe static NativeLayouts.abu* InitializeFromNodeI(NativeLayouts.abu* a, NativeLayouts.yp* _Pnode, NativeLayouts.zz* _Plist)
     {
-        *(long*)((void*)a) = (long)((void*)_Pnode);
+        *(long*)a = (long)_Pnode;
         return a;
     }
 
     internal unsafe static NativeLayouts.acd* InitializeFromNodeJ(NativeLayouts.acd* a, NativeLayouts.zh* _Pnode, NativeLayouts.aan* _Plist)
     {
-        *(long*)((void*)a) = (long)((void*)_Pnode);
+        *(long*)a = (long)_Pnode;
         return a;
     }
 
     internal unsafe static NativeLayouts.abz* InitializeFromNodeK(NativeLayouts.abz* a, NativeLayouts.yz* _Pnode, NativeLayouts.aai* _Plist)
     {
-        *(long*)((void*)a) = (long)((void*)_Pnode);
+        *(long*)a = (long)_Pnode;
         return a;
     }
 
     internal unsafe static NativeLayouts.acb* InitializeFromNodeL(NativeLayouts.acb* a, NativeLayouts.zd* _Pnode, NativeLayouts.aal* _Plist)
     {
-        *(long*)((void*)a) = (long)((void*)_Pnode);
+        *(long*)a = (long)_Pnode;
         return a;
     }
 
     internal unsafe static NativeLayouts.abv* InitializeFromNodeM(NativeLayouts.abv* a, NativeLayouts.yr* _Pnode, NativeLayouts.aab* _Plist)
     {
-        *(long*)((void*)a) = (long)((void*)_Pnode);
+        *(long*)a = (long)_Pnode;
         return a;
     }
 
     internal unsafe static NativeLayouts.abw* InitializeFromNodeN(NativeLayouts.abw* a, NativeLayouts.yt* _Pnode, NativeLayouts.aad* _Plist)
     {
-        *(long*)((void*)a) = (long)((void*)_Pnode);
+        *(long*)a = (long)_Pnode;
         return a;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal unsafe static bool IsSameHandleS(NativeLayouts.agk* a, NativeLayouts.agk* _Right)
     {
-        return (*(long*)((void*)a)) == (*(long*)((void*)_Right));
+        return *(long*)a == *(long*)_Right;
     }
 
     internal unsafe static NativeLayouts.abt* InitializeFromNodeO(NativeLayouts.abt* a, NativeLayouts.yn* _Pnode, NativeLayouts.zx* _Plist)
     {
-        *(long*)((void*)a) = (long)((void*)_Pnode);
+        *(long*)a = (long)_Pnode;
         return a;
     }
 
     internal unsafe static NativeLayouts.aiv* InitializeFromNodeP(NativeLayouts.aiv* a, NativeLayouts.ain* _Pnode, NativeLayouts.air* _Plist)
     {
-        *(long*)((void*)a) = (long)((void*)_Pnode);
+        *(long*)a = (long)_Pnode;
         return a;
     }
 
     internal unsafe static NativeLayouts.aca* InitializeFromNodeQ(NativeLayouts.aca* a, NativeLayouts.zb* _Pnode, NativeLayouts.aak* _Plist)
     {
-        *(long*)((void*)a) = (long)((void*)_Pnode);
+        *(long*)a = (long)_Pnode;
         return a;
     }
 
     internal unsafe static NativeLayouts.ace* InitializeFromNodeR(NativeLayouts.ace* a, NativeLayouts.zj* _Pnode, NativeLayouts.aao* _Plist)
     {
-        *(long*)((void*)a) = (long)((void*)_Pnode);
+        *(long*)a = (long)_Pnode;
         return a;
     }
 
     internal unsafe static NativeLayouts.aij* InitializeFromNodeS(NativeLayouts.aij* a, NativeLayouts.aig* _Pnode, NativeLayouts.aio* _Plist)
     {
-        *(long*)((void*)a) = (long)((void*)_Pnode);
+        *(long*)a = (long)_Pnode;
         return a;
     }
 
     internal unsafe static NativeLayouts.aix* InitializeFromNodeT(NativeLayouts.aix* a, NativeLayouts.aim* _Pnode, NativeLayouts.aiq* _Plist)
     {
-        *(long*)((void*)a) = (long)((void*)_Pnode);
+        *(long*)a = (long)_Pnode;
         return a;
     }
 

@@ -320,7 +320,7 @@ partial class Module1
     /// no-op, so gld never runs on the string about to be copied from.
     /// </summary>
     internal static unsafe NativeLayouts.bc* AssignStringSafe(NativeLayouts.bc* self, NativeLayouts.bc* _Right) {
-        if ((IntPtr)(self) != (IntPtr)(_Right)) {
+        if (self != _Right) {
             gld(self, true, 0);
             gla(self, _Right);
         }
@@ -332,7 +332,7 @@ partial class Module1
     /// as the count together with offset 0.
     /// </summary>
     internal static unsafe NativeLayouts.bc* AssignStringCopy(NativeLayouts.bc* self, NativeLayouts.bc* _Right) {
-        if ((IntPtr)(self) != (IntPtr)(_Right)) {
+        if (self != _Right) {
             glb(self, _Right, 0, 18446744073709551615);
         }
         return self;
@@ -488,7 +488,7 @@ partial class Module1
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool EqualsIb(NativeLayouts.Block8Sized007* self, NativeLayouts.Block8Sized007* _Right) {
-        return (*(long*)self == *(long*)_Right ? 1 : 0) != 0;
+        return *(long*)self == *(long*)_Right;
     }
 
     internal static unsafe NativeLayouts.kv* CopyJjToKv(NativeLayouts.jj* self, NativeLayouts.kv* result) {
@@ -510,7 +510,7 @@ partial class Module1
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool EqualsIc(NativeLayouts.ic* self, NativeLayouts.ic* _Right) {
-        return (*(long*)self == *(long*)_Right ? 1 : 0) != 0;
+        return *(long*)self == *(long*)_Right;
     }
 
     internal static unsafe void ReleaseOu(NativeLayouts.NativeBlock24Bytes70* self) {
@@ -588,7 +588,7 @@ partial class Module1
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool EqualsOb(NativeLayouts.Block8Sized020* self, NativeLayouts.Block8Sized020* _Right) {
-        return (*(long*)self == *(long*)_Right ? 1 : 0) != 0;
+        return *(long*)self == *(long*)_Right;
     }
 
     internal static unsafe NativeLayouts.Block8Sized004* CopyJkToIe(NativeLayouts.jk* self, NativeLayouts.Block8Sized004* result) {
@@ -676,17 +676,17 @@ partial class Module1
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool EqualsIe(NativeLayouts.Block8Sized004* self, NativeLayouts.Block8Sized004* _Right) {
-        return (*(long*)self == *(long*)_Right ? 1 : 0) != 0;
+        return *(long*)self == *(long*)_Right;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool EqualsIg(NativeLayouts.ig* self, NativeLayouts.ig* _Right) {
-        return (*(long*)self == *(long*)_Right ? 1 : 0) != 0;
+        return *(long*)self == *(long*)_Right;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool EqualsOd(NativeLayouts.od* self, NativeLayouts.od* _Right) {
-        return (*(long*)self == *(long*)_Right ? 1 : 0) != 0;
+        return *(long*)self == *(long*)_Right;
     }
 
     internal static unsafe NativeLayouts.Block8Sized008* InitNodeIteratorOf(NativeLayouts.Block8Sized008* self, NativeLayouts.re* _Pnode, NativeLayouts.ri* _Plist) {
@@ -696,7 +696,7 @@ partial class Module1
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool EqualsOf(NativeLayouts.Block8Sized008* self, NativeLayouts.Block8Sized008* _Right) {
-        return (*(long*)self == *(long*)_Right ? 1 : 0) != 0;
+        return *(long*)self == *(long*)_Right;
     }
 
     /// <summary>
@@ -704,7 +704,7 @@ partial class Module1
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool NotEqualsOf(NativeLayouts.Block8Sized008* self, NativeLayouts.Block8Sized008* _Right) {
-        return (((*(long*)self == *(long*)_Right ? 1 : 0) == 0 ? 1 : 0) != 0);
+        return *(long*)self != *(long*)_Right;
     }
 
     /// <summary>
@@ -1008,7 +1008,7 @@ partial class Module1
     /// pointers are equal.
     /// </summary>
     internal static unsafe NativeLayouts.bd* AssignWString(NativeLayouts.bd* self, NativeLayouts.bd* _Right) {
-        if ((IntPtr)(self) != (IntPtr)(_Right)) {
+        if (self != _Right) {
             gli(self, true, 0);
             hox(self, _Right);
         }
@@ -1089,7 +1089,7 @@ partial class Module1
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool EqualsJf(NativeLayouts.Block8Sized014* self, NativeLayouts.Block8Sized014* _Right) {
-        return (*(long*)self == *(long*)_Right ? 1 : 0) != 0;
+        return *(long*)self == *(long*)_Right;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -1107,7 +1107,7 @@ partial class Module1
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool EqualsSp(NativeLayouts.Block8Sized023* self, NativeLayouts.Block8Sized023* _Right) {
-        return (*(long*)self == *(long*)_Right ? 1 : 0) != 0;
+        return *(long*)self == *(long*)_Right;
     }
 
     internal static unsafe NativeLayouts.kt* InitNodeIteratorKt(NativeLayouts.kt* self, NativeLayouts.kk* _Pnode, NativeLayouts.kl* _Plist) {
@@ -1150,12 +1150,12 @@ partial class Module1
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool EqualsTg(NativeLayouts.Block8Sized024* self, NativeLayouts.Block8Sized024* _Right) {
-        return (*(long*)self == *(long*)_Right ? 1 : 0) != 0;
+        return *(long*)self == *(long*)_Right;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool EqualsTh(NativeLayouts.Block8Sized013* self, NativeLayouts.Block8Sized013* _Right) {
-        return (*(long*)self == *(long*)_Right ? 1 : 0) != 0;
+        return *(long*)self == *(long*)_Right;
     }
 
     internal static unsafe NativeLayouts.acf* InitNodeIteratorAcf(NativeLayouts.acf* self, NativeLayouts.zn* _Pnode, NativeLayouts.aap* _Plist) {
