@@ -40,9 +40,7 @@ internal unsafe partial class Module1
 
 	internal static unsafe Pnt3Dbl* CopyPoints(Pnt3Dbl* _First, Pnt3Dbl* _Last, Pnt3Dbl* _Dest, NativeLayouts.dz* _Al)
 	{
-		NativeLayouts._Nonscalar_ptr_iterator_tag _Unused;
-		_Unused = new NativeLayouts._Nonscalar_ptr_iterator_tag();
-		return kcj(_First, _Last, _Dest, _Al, default(ulong), _Unused);
+		return kcj(_First, _Last, _Dest, _Al, default(ulong), default(NativeLayouts._Nonscalar_ptr_iterator_tag));
 	}
 
 	internal static unsafe void RethrowBadFunctionCall(boost.bad_function_call* error)
@@ -844,16 +842,12 @@ internal unsafe partial class Module1
 
 	internal static unsafe ImpRgbData* CopyRgbDataRange(ImpRgbData* _First, ImpRgbData* _Last, ImpRgbData* _Dest, NativeLayouts.kd* _Al)
 	{
-		NativeLayouts._Nonscalar_ptr_iterator_tag _Unused;
-		_Unused = new NativeLayouts._Nonscalar_ptr_iterator_tag();
-		return kue(_First, _Last, _Dest, _Al, default(ulong), _Unused);
+		return kue(_First, _Last, _Dest, _Al, default(ulong), default(NativeLayouts._Nonscalar_ptr_iterator_tag));
 	}
 
 	internal static unsafe Vec3Flt* CopyVec3FltRange(Vec3Flt* _First, Vec3Flt* _Last, Vec3Flt* _Dest, NativeLayouts.ke* _Al)
 	{
-		NativeLayouts._Nonscalar_ptr_iterator_tag _Unused;
-		_Unused = new NativeLayouts._Nonscalar_ptr_iterator_tag();
-		return kuf(_First, _Last, _Dest, _Al, default(ulong), _Unused);
+		return kuf(_First, _Last, _Dest, _Al, default(ulong), default(NativeLayouts._Nonscalar_ptr_iterator_tag));
 	}
 
 	internal static unsafe void ReleaseAswBuffer(NativeLayouts.asw* buffer)
@@ -1014,24 +1008,18 @@ internal unsafe partial class Module1
 
 	internal static unsafe NativeLayouts.aph* CopyAphRange(NativeLayouts.aph* result, NativeLayouts.aph _First, NativeLayouts.aph _Last, NativeLayouts.aph _Dest)
 	{
-		NativeLayouts._Nonscalar_ptr_iterator_tag _Unused;
-		_Unused = new NativeLayouts._Nonscalar_ptr_iterator_tag();
-		kzy(result, _First, _Last, _Dest, _Unused);
+		kzy(result, _First, _Last, _Dest, default(NativeLayouts._Nonscalar_ptr_iterator_tag));
 		return result;
 	}
 
 	internal static unsafe CyPointAddressWithBlockMap* CopyPointAddressRange(CyPointAddressWithBlockMap* _First, CyPointAddressWithBlockMap* _Last, CyPointAddressWithBlockMap* _Dest, NativeLayouts.atn* _Al)
 	{
-		NativeLayouts._Nonscalar_ptr_iterator_tag _Unused;
-		_Unused = new NativeLayouts._Nonscalar_ptr_iterator_tag();
-		return laq(_First, _Last, _Dest, _Al, default(ulong), _Unused);
+		return laq(_First, _Last, _Dest, _Al, default(ulong), default(NativeLayouts._Nonscalar_ptr_iterator_tag));
 	}
 
 	internal static unsafe CyGridCoord* CopyGridCoordRange(CyGridCoord* _First, CyGridCoord* _Last, CyGridCoord* _Dest, NativeLayouts.rc* _Al)
 	{
-		NativeLayouts._Nonscalar_ptr_iterator_tag _Unused;
-		_Unused = new NativeLayouts._Nonscalar_ptr_iterator_tag();
-		return lar(_First, _Last, _Dest, _Al, default(ulong), _Unused);
+		return lar(_First, _Last, _Dest, _Al, default(ulong), default(NativeLayouts._Nonscalar_ptr_iterator_tag));
 	}
 
 	internal static unsafe void ReleaseBlockIdBuffer(CyPceBlockId* blockId)

@@ -331,14 +331,12 @@ internal partial class Module1
 
     internal unsafe static ImpRgbData* CopyRangeForward(ImpRgbData* _First, ImpRgbData* _Last, ImpRgbData* _Dest, NativeLayouts.kd* _Al)
     {
-        NativeLayouts._Nonscalar_ptr_iterator_tag iteratorTag = default(NativeLayouts._Nonscalar_ptr_iterator_tag);
-        return hvo(_First, _Last, _Dest, _Al, iteratorTag);
+        return hvo(_First, _Last, _Dest, _Al, default(NativeLayouts._Nonscalar_ptr_iterator_tag));
     }
 
     internal unsafe static ImpRgbData* CopyRangeBackward(ImpRgbData* _First, ImpRgbData* _Last, ImpRgbData* _Dest, NativeLayouts.kd* _Al)
     {
-        NativeLayouts._Nonscalar_ptr_iterator_tag iteratorTag = default(NativeLayouts._Nonscalar_ptr_iterator_tag);
-        return hvo(_First, _Last, _Dest, _Al, iteratorTag);
+        return hvo(_First, _Last, _Dest, _Al, default(NativeLayouts._Nonscalar_ptr_iterator_tag));
     }
 
     internal unsafe static void ResetInsertionConstraints(SECDockInsertionConstraints* thisPtr)

@@ -143,10 +143,10 @@ partial class Module1
     }
 
     /// <summary>
-    /// Passes offset 0 and count ulong.MaxValue (18446744073709551615).
+    /// Passes offset 0 and count ulong.MaxValue.
     /// </summary>
     internal static unsafe NativeLayouts.bc* CopyString(NativeLayouts.bc* self, NativeLayouts.bc* _Right) {
-        return gkf(self, _Right, 0, 18446744073709551615);
+        return gkf(self, _Right, 0, ulong.MaxValue);
     }
 
     internal static unsafe void ClearWString(NativeLayouts.bd* self) {
@@ -328,12 +328,12 @@ partial class Module1
     }
 
     /// <summary>
-    /// The same self-assignment check applies here. 18446744073709551615 is ulong.MaxValue, passed
-    /// as the count together with offset 0.
+    /// The same self-assignment check applies here, and ulong.MaxValue is passed as the count
+    /// together with offset 0.
     /// </summary>
     internal static unsafe NativeLayouts.bc* AssignStringCopy(NativeLayouts.bc* self, NativeLayouts.bc* _Right) {
         if (self != _Right) {
-            glb(self, _Right, 0, 18446744073709551615);
+            glb(self, _Right, 0, ulong.MaxValue);
         }
         return self;
     }
@@ -375,10 +375,7 @@ partial class Module1
     }
 
     internal static unsafe CyPsCursorBdDfs.History* MoveHistoryForward(CyPsCursorBdDfs.History* _First, CyPsCursorBdDfs.History* _Last, CyPsCursorBdDfs.History* _Dest, NativeLayouts.kh* _Al) {
-        NativeLayouts._Nonscalar_ptr_iterator_tag tag;
-        NativeLayouts._Nonscalar_ptr_iterator_tag defaultTag = default(NativeLayouts._Nonscalar_ptr_iterator_tag);
-        tag = defaultTag;
-        return gsp(_First, _Last, _Dest, _Al, tag);
+        return gsp(_First, _Last, _Dest, _Al, default(NativeLayouts._Nonscalar_ptr_iterator_tag));
     }
 
     internal static unsafe NativeLayouts.bc* IdentityString(NativeLayouts.bc* _Arg) {
@@ -386,10 +383,7 @@ partial class Module1
     }
 
     internal static unsafe CyPsCursorBdDfs.History* MoveHistoryBackward(CyPsCursorBdDfs.History* _First, CyPsCursorBdDfs.History* _Last, CyPsCursorBdDfs.History* _Dest, NativeLayouts.kh* _Al) {
-        NativeLayouts._Nonscalar_ptr_iterator_tag tag;
-        NativeLayouts._Nonscalar_ptr_iterator_tag defaultTag = default(NativeLayouts._Nonscalar_ptr_iterator_tag);
-        tag = defaultTag;
-        return gsp(_First, _Last, _Dest, _Al, tag);
+        return gsp(_First, _Last, _Dest, _Al, default(NativeLayouts._Nonscalar_ptr_iterator_tag));
     }
 
     internal static unsafe int GetExprPceSeven(CyPsExprPce* self) {
@@ -871,17 +865,11 @@ partial class Module1
     }
 
     internal static unsafe ImpDbObjRef* MoveDbObjRefsForward(ImpDbObjRef* _First, ImpDbObjRef* _Last, ImpDbObjRef* _Dest, NativeLayouts.de* _Al) {
-        NativeLayouts._Nonscalar_ptr_iterator_tag tag;
-        NativeLayouts._Nonscalar_ptr_iterator_tag defaultTag = default(NativeLayouts._Nonscalar_ptr_iterator_tag);
-        tag = defaultTag;
-        return heh(_First, _Last, _Dest, _Al, tag);
+        return heh(_First, _Last, _Dest, _Al, default(NativeLayouts._Nonscalar_ptr_iterator_tag));
     }
 
     internal static unsafe ImpDbObjRef* MoveDbObjRefsBackward(ImpDbObjRef* _First, ImpDbObjRef* _Last, ImpDbObjRef* _Dest, NativeLayouts.de* _Al) {
-        NativeLayouts._Nonscalar_ptr_iterator_tag tag;
-        NativeLayouts._Nonscalar_ptr_iterator_tag defaultTag = default(NativeLayouts._Nonscalar_ptr_iterator_tag);
-        tag = defaultTag;
-        return heh(_First, _Last, _Dest, _Al, tag);
+        return heh(_First, _Last, _Dest, _Al, default(NativeLayouts._Nonscalar_ptr_iterator_tag));
     }
 
     internal static unsafe void ReleaseCb(NativeLayouts.NativeBlock24Bytes62* self) {
