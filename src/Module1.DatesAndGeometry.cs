@@ -16,12 +16,12 @@ partial class Module1
 
     internal unsafe static void DisposeLogicError(NativeLayouts.logic_error* a)
     {
-        izl((NativeLayouts.exception*)a);
+        DestroyException((NativeLayouts.exception*)a);
     }
 
     internal unsafe static void DisposeOutOfRange(NativeLayouts.out_of_range* a)
     {
-        izl((NativeLayouts.exception*)a);
+        DestroyException((NativeLayouts.exception*)a);
     }
 
     internal unsafe static NativeLayouts._Ignore* PassThroughIgnore(NativeLayouts._Ignore* a)
@@ -71,17 +71,17 @@ partial class Module1
 
     internal unsafe static void DisposeBadDayOfMonth(boost.gregorian.bad_day_of_month* a)
     {
-        izl((NativeLayouts.exception*)a);
+        DestroyException((NativeLayouts.exception*)a);
     }
 
     internal unsafe static void DisposeBadYear(boost.gregorian.bad_year* a)
     {
-        izl((NativeLayouts.exception*)a);
+        DestroyException((NativeLayouts.exception*)a);
     }
 
     internal unsafe static void DisposeBadMonth(boost.gregorian.bad_month* a)
     {
-        izl((NativeLayouts.exception*)a);
+        DestroyException((NativeLayouts.exception*)a);
     }
 
     internal unsafe static int ValidateTrustedName(CyClmLicenseMgr* a, clm.trusted_string* sTrustedName)
@@ -721,7 +721,7 @@ partial class Module1
 
             if (result == null)
             {
-                izm();
+                ReportAllocationFailure();
                 return null;
             }
         }
@@ -742,7 +742,7 @@ partial class Module1
 
             if (result == null)
             {
-                izm();
+                ReportAllocationFailure();
                 return null;
             }
         }
@@ -763,7 +763,7 @@ partial class Module1
 
             if (result == null)
             {
-                izm();
+                ReportAllocationFailure();
                 return null;
             }
         }
@@ -784,7 +784,7 @@ partial class Module1
 
             if (result == null)
             {
-                izm();
+                ReportAllocationFailure();
                 return null;
             }
         }
@@ -805,7 +805,7 @@ partial class Module1
 
             if (result == null)
             {
-                izm();
+                ReportAllocationFailure();
                 return null;
             }
         }

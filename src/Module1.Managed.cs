@@ -45,7 +45,7 @@ internal unsafe partial class Module1
 
 	internal static unsafe void RethrowBadFunctionCall(boost.bad_function_call* error)
 	{
-		mgz((NativeLayouts.exception*)error);
+		DestroyException((NativeLayouts.exception*)error);
 	}
 
 	/// <summary>
@@ -376,7 +376,8 @@ internal unsafe partial class Module1
 
 	/// <summary>
 	/// Returns raw storage for _Count nodes of 88 bytes each. A count of zero returns null without
-	/// calling mha, so callers must not treat null as failure when they asked for zero nodes.
+	/// calling ReportAllocationFailure, so callers must not treat null as failure when they asked
+	/// for zero nodes.
 	/// </summary>
 	internal static unsafe NativeLayouts.aor* AllocateListNodes(ulong _Count, NativeLayouts.aor* unused)
 	{
@@ -384,14 +385,15 @@ internal unsafe partial class Module1
 		if (_Count != 0ul)
 		{
 			// This bound keeps _Count * 88 inside a 64-bit size: 209622091746699450 * 88 is just
-			// under 2^64. A larger count skips the allocation, leaves ptr null and so reaches mha.
+			// under 2^64. A larger count skips the allocation, leaves ptr null and so reaches
+			// ReportAllocationFailure.
 			if (209622091746699450ul >= _Count)
 			{
 				ptr = @new(_Count * 88);
 			}
 			if (ptr == null)
 			{
-				mha();
+				ReportAllocationFailure();
 				return null;
 			}
 		}
@@ -727,7 +729,7 @@ internal unsafe partial class Module1
 			}
 			if (ptr == null)
 			{
-				mha();
+				ReportAllocationFailure();
 				return null;
 			}
 		}
@@ -748,7 +750,7 @@ internal unsafe partial class Module1
 			}
 			if (ptr == null)
 			{
-				mha();
+				ReportAllocationFailure();
 				return null;
 			}
 		}
@@ -769,7 +771,7 @@ internal unsafe partial class Module1
 			}
 			if (ptr == null)
 			{
-				mha();
+				ReportAllocationFailure();
 				return null;
 			}
 		}
@@ -790,7 +792,7 @@ internal unsafe partial class Module1
 			}
 			if (ptr == null)
 			{
-				mha();
+				ReportAllocationFailure();
 				return null;
 			}
 		}
@@ -812,7 +814,7 @@ internal unsafe partial class Module1
 			}
 			if (ptr == null)
 			{
-				mha();
+				ReportAllocationFailure();
 				return null;
 			}
 		}
@@ -833,7 +835,7 @@ internal unsafe partial class Module1
 			}
 			if (ptr == null)
 			{
-				mha();
+				ReportAllocationFailure();
 				return null;
 			}
 		}
@@ -1166,7 +1168,7 @@ internal unsafe partial class Module1
 			}
 			if (ptr == null)
 			{
-				mha();
+				ReportAllocationFailure();
 				return null;
 			}
 		}

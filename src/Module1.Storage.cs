@@ -45,16 +45,16 @@ internal partial class Module1
             // multiply.
             if (_Count > 192153584101141162UL)
             {
-                mha();
+                ReportAllocationFailure();
                 return null;
             }
             // The check above keeps _Count * 96 within 64 bits, so this product cannot wrap.
             ptr = @new(_Count * 96UL);
-            // Both the refused-count path and a null result from @new call mha and then return
-            // null, so callers see null in either case.
+            // Both the refused-count path and a null result from @new call ReportAllocationFailure
+            // and then return null, so callers see null in either case.
             if (ptr == null)
             {
-                mha();
+                ReportAllocationFailure();
                 return null;
             }
         }
@@ -73,13 +73,13 @@ internal partial class Module1
             // whose byte size still fits in a ulong.
             if (_Count > 209622091746699450UL)
             {
-                mha();
+                ReportAllocationFailure();
                 return null;
             }
             ptr = @new(_Count * 88UL);
             if (ptr == null)
             {
-                mha();
+                ReportAllocationFailure();
                 return null;
             }
         }
@@ -96,13 +96,13 @@ internal partial class Module1
         {
             if (_Count > 192153584101141162UL)
             {
-                mha();
+                ReportAllocationFailure();
                 return null;
             }
             ptr = @new(_Count * 96UL);
             if (ptr == null)
             {
-                mha();
+                ReportAllocationFailure();
                 return null;
             }
         }
@@ -466,13 +466,13 @@ internal partial class Module1
             // cannot wrap.
             if (_Count > 177372539170284150UL)
             {
-                mha();
+                ReportAllocationFailure();
                 return null;
             }
             ptr = @new(_Count * 104UL);
             if (ptr == null)
             {
-                mha();
+                ReportAllocationFailure();
                 return null;
             }
         }
@@ -488,13 +488,13 @@ internal partial class Module1
             // (2^57 − 1) = 2^64 − 128.
             if (_Count > 144115188075855871UL)
             {
-                mha();
+                ReportAllocationFailure();
                 return null;
             }
             ptr = @new(_Count * 128UL);
             if (ptr == null)
             {
-                mha();
+                ReportAllocationFailure();
                 return null;
             }
         }
@@ -1206,13 +1206,13 @@ internal partial class Module1
         {
             if (_Count > 192153584101141162UL)
             {
-                mha();
+                ReportAllocationFailure();
                 return null;
             }
             ptr = @new(_Count * 96UL);
             if (ptr == null)
             {
-                mha();
+                ReportAllocationFailure();
                 return null;
             }
         }
@@ -1227,13 +1227,13 @@ internal partial class Module1
             // 384307168202282325 is ulong.MaxValue / 48 rounded down.
             if (_Count > 384307168202282325UL)
             {
-                mha();
+                ReportAllocationFailure();
                 return null;
             }
             ptr = @new(_Count * 48UL);
             if (ptr == null)
             {
-                mha();
+                ReportAllocationFailure();
                 return null;
             }
         }
@@ -1247,13 +1247,13 @@ internal partial class Module1
         {
             if (_Count > 209622091746699450UL)
             {
-                mha();
+                ReportAllocationFailure();
                 return null;
             }
             ptr = @new(_Count * 88UL);
             if (ptr == null)
             {
-                mha();
+                ReportAllocationFailure();
                 return null;
             }
         }
@@ -1269,13 +1269,13 @@ internal partial class Module1
             // 18446744073709551600, which is 15 short of ulong.MaxValue.
             if (_Count > 92233720368547758UL)
             {
-                mha();
+                ReportAllocationFailure();
                 return null;
             }
             ptr = @new(_Count * 200UL);
             if (ptr == null)
             {
-                mha();
+                ReportAllocationFailure();
                 return null;
             }
         }
@@ -1290,13 +1290,13 @@ internal partial class Module1
             // 461168601842738790 is ulong.MaxValue / 40 rounded down.
             if (_Count > 461168601842738790UL)
             {
-                mha();
+                ReportAllocationFailure();
                 return null;
             }
             ptr = @new(_Count * 40UL);
             if (ptr == null)
             {
-                mha();
+                ReportAllocationFailure();
                 return null;
             }
         }
@@ -1312,13 +1312,13 @@ internal partial class Module1
             // 2^64 − 256.
             if (_Count > 72057594037927935UL)
             {
-                mha();
+                ReportAllocationFailure();
                 return null;
             }
             ptr = @new(_Count * 256UL);
             if (ptr == null)
             {
-                mha();
+                ReportAllocationFailure();
                 return null;
             }
         }
@@ -1332,13 +1332,13 @@ internal partial class Module1
         {
             if (_Count > 384307168202282325UL)
             {
-                mha();
+                ReportAllocationFailure();
                 return null;
             }
             ptr = @new(_Count * 48UL);
             if (ptr == null)
             {
-                mha();
+                ReportAllocationFailure();
                 return null;
             }
         }
@@ -1352,13 +1352,13 @@ internal partial class Module1
         {
             if (_Count > 384307168202282325UL)
             {
-                mha();
+                ReportAllocationFailure();
                 return null;
             }
             ptr = @new(_Count * 48UL);
             if (ptr == null)
             {
-                mha();
+                ReportAllocationFailure();
                 return null;
             }
         }
@@ -1374,13 +1374,13 @@ internal partial class Module1
             // 18446744073709551600.
             if (_Count > 88686269585142075UL)
             {
-                mha();
+                ReportAllocationFailure();
                 return null;
             }
             ptr = @new(_Count * 208UL);
             if (ptr == null)
             {
-                mha();
+                ReportAllocationFailure();
                 return null;
             }
         }
@@ -1394,13 +1394,13 @@ internal partial class Module1
         {
             if (_Count > 384307168202282325UL)
             {
-                mha();
+                ReportAllocationFailure();
                 return null;
             }
             ptr = @new(_Count * 48UL);
             if (ptr == null)
             {
-                mha();
+                ReportAllocationFailure();
                 return null;
             }
         }
@@ -1416,13 +1416,13 @@ internal partial class Module1
             // 18446744073709551472.
             if (_Count > 100254043878856258UL)
             {
-                mha();
+                ReportAllocationFailure();
                 return null;
             }
             ptr = @new(_Count * 184UL);
             if (ptr == null)
             {
-                mha();
+                ReportAllocationFailure();
                 return null;
             }
         }
@@ -1436,13 +1436,13 @@ internal partial class Module1
         {
             if (_Count > 177372539170284150UL)
             {
-                mha();
+                ReportAllocationFailure();
                 return null;
             }
             ptr = @new(_Count * 104UL);
             if (ptr == null)
             {
-                mha();
+                ReportAllocationFailure();
                 return null;
             }
         }
@@ -1456,13 +1456,13 @@ internal partial class Module1
         {
             if (_Count > 209622091746699450UL)
             {
-                mha();
+                ReportAllocationFailure();
                 return null;
             }
             ptr = @new(_Count * 88UL);
             if (ptr == null)
             {
-                mha();
+                ReportAllocationFailure();
                 return null;
             }
         }

@@ -42,23 +42,23 @@ partial class Module1
     }
 
     /// <summary>
-    /// All the exception disposers, including DisposeBadWeakPtr, cast to exception and call mgz, so
-    /// each type must start with the exception layout.
+    /// All the exception disposers, including DisposeBadWeakPtr, cast to exception and call
+    /// DestroyException, so each type must start with the exception layout.
     /// </summary>
     internal static unsafe void DisposeRuntimeError(NativeLayouts.runtime_error* self) {
-        mgz((NativeLayouts.exception*)(self));
+        DestroyException((NativeLayouts.exception*)(self));
     }
 
     internal static unsafe void DisposeSystemError(NativeLayouts._System_error* self) {
-        mgz((NativeLayouts.exception*)(self));
+        DestroyException((NativeLayouts.exception*)(self));
     }
 
     internal static unsafe void DisposeSystemErrorBase(NativeLayouts.system_error* self) {
-        mgz((NativeLayouts.exception*)(self));
+        DestroyException((NativeLayouts.exception*)(self));
     }
 
     internal static unsafe void DisposeIosFailure(NativeLayouts.ios_base.failure* self) {
-        mgz((NativeLayouts.exception*)(self));
+        DestroyException((NativeLayouts.exception*)(self));
     }
 
     internal static unsafe NativeLayouts._Ignore* IgnoreReturn(NativeLayouts._Ignore* self) {
@@ -763,7 +763,7 @@ partial class Module1
             // = 18446744073709551600, so any larger count would wrap the byte size. A count over
             // the limit and a null from @new take the same path.
             if (230584300921369395 < _Count || (_Ptr = @new(_Count*80)) == null) {
-                mha();
+                ReportAllocationFailure();
                 return null;
             }
         }
@@ -776,7 +776,7 @@ partial class Module1
             // The same guard for 32-byte nodes: 576460752303423487 * 32 = 18446744073709551584,
             // the largest multiple of 32 that fits in a ulong.
             if (576460752303423487 < _Count || (_Ptr = @new(_Count*32)) == null) {
-                mha();
+                ReportAllocationFailure();
                 return null;
             }
         }
@@ -788,7 +788,7 @@ partial class Module1
         if (_Count != 0) {
             // The limit for 40-byte nodes: 461168601842738790 * 40 = 18446744073709551600.
             if (461168601842738790 < _Count || (_Ptr = @new(_Count*40)) == null) {
-                mha();
+                ReportAllocationFailure();
                 return null;
             }
         }
@@ -800,7 +800,7 @@ partial class Module1
         if (_Count != 0) {
             // The limit for 96-byte nodes: 192153584101141162 * 96 = 18446744073709551552.
             if (192153584101141162 < _Count || (_Ptr = @new(_Count*96)) == null) {
-                mha();
+                ReportAllocationFailure();
                 return null;
             }
         }
@@ -813,7 +813,7 @@ partial class Module1
             // The limit for 72-byte nodes: 256204778801521550 * 72 = 18446744073709551600.
             // AllocateQyNodes uses the same size and limit.
             if (256204778801521550 < _Count || (_Ptr = @new(_Count*72)) == null) {
-                mha();
+                ReportAllocationFailure();
                 return null;
             }
         }
@@ -824,7 +824,7 @@ partial class Module1
         void* _Ptr = null;
         if (_Count != 0) {
             if (256204778801521550 < _Count || (_Ptr = @new(_Count*72)) == null) {
-                mha();
+                ReportAllocationFailure();
                 return null;
             }
         }
@@ -836,7 +836,7 @@ partial class Module1
         if (_Count != 0) {
             // The limit for 88-byte nodes: 209622091746699450 * 88 = 18446744073709551600.
             if (209622091746699450 < _Count || (_Ptr = @new(_Count*88)) == null) {
-                mha();
+                ReportAllocationFailure();
                 return null;
             }
         }
@@ -848,7 +848,7 @@ partial class Module1
         if (_Count != 0) {
             // The limit for 64-byte nodes: 288230376151711743 * 64 = 18446744073709551552.
             if (288230376151711743 < _Count || (_Ptr = @new(_Count*64)) == null) {
-                mha();
+                ReportAllocationFailure();
                 return null;
             }
         }
@@ -925,7 +925,7 @@ partial class Module1
     }
 
     internal static unsafe void DisposeBadWeakPtr(boost.bad_weak_ptr* self) {
-        mgz((NativeLayouts.exception*)(self));
+        DestroyException((NativeLayouts.exception*)(self));
     }
 
     /// <summary>

@@ -76,8 +76,7 @@ internal unsafe class NativeCore
     internal static void ias(void* p) { Module1.delete(p); }
 
     // Allocation failures (length_error and bad_alloc): the callers return null after them.
-    internal static void mha() { }
-    internal static void izm() { }
+    internal static void ReportAllocationFailure() { }
 
     // Native strings: bc, cw and bd share one layout; bd holds two-byte characters.
     static void Tidy(void* s)
@@ -285,8 +284,7 @@ internal unsafe class NativeCore
     internal static void hne(pj* a, uj* b, bool c, bc* value, long tag) { }
 
     // Releases and destructors.
-    internal static void mgz(NativeLayouts.exception* e) { }
-    internal static void izl(NativeLayouts.exception* e) { mgz(e); }
+    internal static void DestroyException(NativeLayouts.exception* e) { }
     internal static void gcb(ulong count) { }
     internal static void iym(long value) { }
     internal static void mwf(ulong handle) { }
