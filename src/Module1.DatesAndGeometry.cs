@@ -900,7 +900,7 @@ partial class Module1
 
     internal unsafe static CyProfile* GetProfileSingleton(CyProfile.eType type)
     {
-        if (coh == null)
+        if (profileSingleton == null)
         {
             void* memory = @new(248ul);
 
@@ -912,7 +912,7 @@ partial class Module1
             {
                 if (memory != null)
                 {
-                    result = gxp((CyProfile*)memory);
+                    result = ConstructProfile((CyProfile*)memory);
                     constructed = true;
                 }
                 else
@@ -929,15 +929,15 @@ partial class Module1
                 }
             }
 
-            coh = result;
+            profileSingleton = result;
         }
 
-        if ((int)type != *(int*)coh)
+        if ((int)type != *(int*)profileSingleton)
         {
-            gxq(coh, type, 0L, 0L, 0L, 0L, 0L);
+            SetProfileType(profileSingleton, type, 0L, 0L, 0L, 0L, 0L);
         }
 
-        return coh;
+        return profileSingleton;
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
@@ -945,14 +945,14 @@ partial class Module1
     {
         bool result = true;
 
-        if (gyl(a, app_server_type) == result)
+        if (IsProfileActive(a, app_server_type) == result)
         {
             return true;
         }
 
-        if (gym(a) == result)
+        if (CanActivateProfile(a) == result)
         {
-            gyo(a, app_server_type);
+            ActivateProfile(a, app_server_type);
 
             return true;
         }
@@ -1010,7 +1010,7 @@ partial class Module1
         {
             if (memory != null)
             {
-                result = haj((Tls.Tool.Geotag*)memory, a);
+                result = CopyConstructGeotag((Tls.Tool.Geotag*)memory, a);
                 constructed = true;
             }
             else
@@ -1086,7 +1086,7 @@ partial class Module1
 
     internal unsafe static Tls.Texter* GetTexterSingleton()
     {
-        if (efb == null)
+        if (texterSingleton == null)
         {
             void* memory = @new(48ul);
 
@@ -1098,7 +1098,7 @@ partial class Module1
             {
                 if (memory != null)
                 {
-                    result = ice((Tls.Texter*)memory);
+                    result = ConstructTexter((Tls.Texter*)memory);
                     constructed = true;
                 }
                 else
@@ -1115,10 +1115,10 @@ partial class Module1
                 }
             }
 
-            efb = result;
+            texterSingleton = result;
         }
 
-        return efb;
+        return texterSingleton;
     }
 
     internal unsafe static void FreeBstrValue(_bstr_t* a)
@@ -1162,7 +1162,7 @@ partial class Module1
         {
             if (memory != null)
             {
-                result = ien((Tls.GeomBoundBox*)memory, a);
+                result = CopyConstructBoundBox((Tls.GeomBoundBox*)memory, a);
                 constructed = true;
             }
             else
@@ -1206,7 +1206,7 @@ partial class Module1
         {
             if (memory != null)
             {
-                result = ifb((Tls.GeomSphere*)memory, a);
+                result = CopyConstructSphere((Tls.GeomSphere*)memory, a);
                 constructed = true;
             }
             else
@@ -1234,21 +1234,21 @@ partial class Module1
 
     internal unsafe static void SetBoundBoxSize(Tls.GeomBoundBox* a, double xSize, double ySize, double zSize)
     {
-        ihn((Tls.GeomBox*)a, xSize, ySize, zSize);
+        SetBoxSize((Tls.GeomBox*)a, xSize, ySize, zSize);
 
         igt(a);
     }
 
     internal unsafe static void SetBoundBoxCorners(Tls.GeomBoundBox* a, Pnt3Dbl* minCorner, Pnt3Dbl* maxCorner)
     {
-        iho((Tls.GeomBox*)a, minCorner, maxCorner);
+        SetBoxCorners((Tls.GeomBox*)a, minCorner, maxCorner);
 
         igt(a);
     }
 
     internal unsafe static void SetBoundCylinderSize(Tls.GeomBoundCylinder* a, double radius, double height)
     {
-        igx((Tls.GeomCylinder*)a, radius, height);
+        SetCylinderSize((Tls.GeomCylinder*)a, radius, height);
 
         ihc(a);
     }

@@ -117,8 +117,8 @@ internal partial class Module1
         bool constructed = false;
         try
         {
-            // If mah throws, the finally block releases the 520-byte allocation.
-            CyDbPceExtension* result = extension != null ? mah(extension) : null;
+            // If ConstructPceExtension throws, the finally block releases the 520-byte allocation.
+            CyDbPceExtension* result = extension != null ? ConstructPceExtension(extension) : null;
             constructed = true;
             return result;
         }

@@ -62,7 +62,7 @@ internal unsafe partial class Module1
 		{
 			if (ptr != null)
 			{
-				result = kdc(ptr, 0L);
+				result = ConstructScriptConsolePanel(ptr, 0L);
 			}
 			else
 			{
@@ -448,7 +448,7 @@ internal unsafe partial class Module1
 		{
 			if (ptr != null)
 			{
-				result = klr(ptr);
+				result = ConstructPropertySetCache(ptr);
 			}
 			else
 			{
@@ -473,7 +473,7 @@ internal unsafe partial class Module1
 	{
 		if (victim != null)
 		{
-			kls(victim);
+			DestructPropertySetCache(victim);
 			delete(victim);
 		}
 	}
@@ -512,7 +512,7 @@ internal unsafe partial class Module1
 
 	internal static unsafe void AddGroupFieldDescriptions(PceGroupIdMapper* mapper, TypeInfo types)
 	{
-		List<FieldDescription> fields = kml(mapper);
+		List<FieldDescription> fields = GetGroupFieldDescriptions(mapper);
 		int index = 0;
 		if (0 < fields.Count)
 		{
@@ -531,7 +531,7 @@ internal unsafe partial class Module1
 	/// </summary>
 	internal static unsafe void* DestroyGroupIdMapper(PceGroupIdMapper* mapper, uint flags)
 	{
-		kmy(mapper);
+		DestructGroupIdMapper(mapper);
 		if ((flags & 1) != 0)
 		{
 			delete(mapper);
@@ -875,7 +875,7 @@ internal unsafe partial class Module1
 		{
 			if (ptr != null)
 			{
-				result = kup(ptr);
+				result = ConstructPointCacheMgrPceUrlCache(ptr);
 			}
 			else
 			{

@@ -885,20 +885,20 @@ partial class Module1
     }
 
     /// <summary>
-    /// Returns the shared timer held in gcx and creates it on the first call. Once gcx is set,
-    /// later calls return it without allocating.
+    /// Returns the shared timer held in globalTimer and creates it on the first call. Once
+    /// globalTimer is set, later calls return it without allocating.
     /// </summary>
     internal static unsafe ImpTimer* GetGlobalTimer() {
-        if (gcx == null) {
+        if (globalTimer == null) {
             ImpTimer* _Nptr;
-            // These 24 bytes are raw storage, and mrf then runs on them in place.
+            // These 24 bytes are raw storage, and ConstructTimer then runs on them in place.
             ImpTimer* _Ptr = (ImpTimer*)@new(24);
             bool _Bool = false;
-            // _Bool becomes true only after mrf returns. If mrf throws, the finally block frees
-            // the 24 bytes, so a failed construction leaks nothing.
+            // _Bool becomes true only after ConstructTimer returns. If ConstructTimer throws, the
+            // finally block frees the 24 bytes, so a failed construction leaks nothing.
             try {
                 if (_Ptr != null) {
-                    _Nptr = mrf(_Ptr);
+                    _Nptr = ConstructTimer(_Ptr);
                 } else {
                     _Nptr = null;
                 }
@@ -909,19 +909,20 @@ partial class Module1
                 }
             }
             // When @new returned null, null is stored here, so the next call tries again.
-            gcx = _Nptr;
-            // gcx is assigned before mre runs, so gcx already holds the pointer during that call.
-            mre(_Nptr);
+            globalTimer = _Nptr;
+            // globalTimer is assigned before StartTimer runs, so globalTimer already holds the
+            // pointer during that call.
+            StartTimer(_Nptr);
         }
-        return gcx;
+        return globalTimer;
     }
 
     /// <summary>
     /// The first call also creates the shared timer, and 0 is always passed as the second argument
-    /// to mrd.
+    /// to ElapsedTime.
     /// </summary>
     internal static unsafe double GetElapsedTime() {
-        return mrd(GetGlobalTimer(), 0);
+        return ElapsedTime(GetGlobalTimer(), 0);
     }
 
     internal static unsafe void DisposeBadWeakPtr(boost.bad_weak_ptr* self) {

@@ -19,9 +19,9 @@ partial class Module1 : NativeCore
 internal unsafe class NativeCore
 {
     // Globals.
-    internal static ImpTimer* gcx;
-    internal static CyProfile* coh;
-    internal static Tls.Texter* efb;
+    internal static ImpTimer* globalTimer;
+    internal static CyProfile* profileSingleton;
+    internal static Tls.Texter* texterSingleton;
     internal static bool erh;
     internal static long csw, cez, ceh, cow, gdx;
 
@@ -153,15 +153,15 @@ internal unsafe class NativeCore
     internal static void kov(jj* p, jj* other) { *(long*)p = *(long*)other; }
 
     // Constructors return their storage; copy constructors copy.
-    internal static ImpTimer* mrf(ImpTimer* p) { *(long*)p = Stopwatch.GetTimestamp(); return p; }
-    internal static CyProfile* gxp(CyProfile* p) { *p = default(CyProfile); return p; }
-    internal static Tls.Texter* ice(Tls.Texter* p) { *(long*)p = 0; return p; }
-    internal static CImpScriptConsolePanel* kdc(CImpScriptConsolePanel* p, long parent) { *p = default(CImpScriptConsolePanel); return p; }
-    internal static CyPointCacheMgrPceUrlCacheImpl* kup(CyPointCacheMgrPceUrlCacheImpl* p) { *(long*)p = 0; return p; }
-    internal static CyDbPceExtension* mah(CyDbPceExtension* p) { *(long*)p = 0; return p; }
-    internal static Tls.Tool.Geotag* haj(Tls.Tool.Geotag* p, Tls.Tool.Geotag* other) { *p = *other; return p; }
-    internal static Tls.GeomBoundBox* ien(Tls.GeomBoundBox* p, Tls.GeomBoundBox* other) { *p = *other; return p; }
-    internal static Tls.GeomSphere* ifb(Tls.GeomSphere* p, Tls.GeomSphere* other) { *p = *other; return p; }
+    internal static ImpTimer* ConstructTimer(ImpTimer* p) { *(long*)p = Stopwatch.GetTimestamp(); return p; }
+    internal static CyProfile* ConstructProfile(CyProfile* p) { *p = default(CyProfile); return p; }
+    internal static Tls.Texter* ConstructTexter(Tls.Texter* p) { *(long*)p = 0; return p; }
+    internal static CImpScriptConsolePanel* ConstructScriptConsolePanel(CImpScriptConsolePanel* p, long parent) { *p = default(CImpScriptConsolePanel); return p; }
+    internal static CyPointCacheMgrPceUrlCacheImpl* ConstructPointCacheMgrPceUrlCache(CyPointCacheMgrPceUrlCacheImpl* p) { *(long*)p = 0; return p; }
+    internal static CyDbPceExtension* ConstructPceExtension(CyDbPceExtension* p) { *(long*)p = 0; return p; }
+    internal static Tls.Tool.Geotag* CopyConstructGeotag(Tls.Tool.Geotag* p, Tls.Tool.Geotag* other) { *p = *other; return p; }
+    internal static Tls.GeomBoundBox* CopyConstructBoundBox(Tls.GeomBoundBox* p, Tls.GeomBoundBox* other) { *p = *other; return p; }
+    internal static Tls.GeomSphere* CopyConstructSphere(Tls.GeomSphere* p, Tls.GeomSphere* other) { *p = *other; return p; }
     internal static NativeRecord64A* ConstructRedrawRunnable(NativeRecord64A* p) { *p = default(NativeRecord64A); return p; }
     internal static NativeRecord64B* ConstructWorkingSetRunnable(NativeRecord64B* p, CyPointWorkingSet* set)
     {
@@ -171,40 +171,40 @@ internal unsafe class NativeCore
     }
 
     // The property set cache holds a handle to its managed query cache.
-    internal static CyPcePropertySetCache* klr(CyPcePropertySetCache* p)
+    internal static CyPcePropertySetCache* ConstructPropertySetCache(CyPcePropertySetCache* p)
     {
         Module1.AllocQueryCacheHandle((apx*)p);
         Module1.SetQueryCacheTarget((apx*)p, new QueryPhasedCache<LeicaGeosystems.ApiFramework.Properties.IRPropertyContainer>());
         return p;
     }
-    internal static void kls(CyPcePropertySetCache* p) { Module1.FreeQueryCacheHandle((apx*)p); }
+    internal static void DestructPropertySetCache(CyPcePropertySetCache* p) { Module1.FreeQueryCacheHandle((apx*)p); }
 
     // The group mapper holds a handle to its list of field descriptions.
-    internal static List<FieldDescription> kml(PceGroupIdMapper* mapper)
+    internal static List<FieldDescription> GetGroupFieldDescriptions(PceGroupIdMapper* mapper)
     {
         long handle = *(long*)mapper;
         return handle == 0 ? new List<FieldDescription>() : (List<FieldDescription>)GCHandle.FromIntPtr((IntPtr)handle).Target;
     }
 
     // The timer keeps its start at offset 0.
-    internal static void mre(ImpTimer* timer) { *(long*)timer = Stopwatch.GetTimestamp(); }
-    internal static double mrd(ImpTimer* timer, int unused) { return (Stopwatch.GetTimestamp() - *(long*)timer) / (double)Stopwatch.Frequency; }
+    internal static void StartTimer(ImpTimer* timer) { *(long*)timer = Stopwatch.GetTimestamp(); }
+    internal static double ElapsedTime(ImpTimer* timer, int unused) { return (Stopwatch.GetTimestamp() - *(long*)timer) / (double)Stopwatch.Frequency; }
 
     // Profile: the active type and the activated profile id.
-    internal static void gxq(CyProfile* p, CyProfile.eType type, long a, long b, long c, long d, long e) { p->Type = type; }
-    internal static bool gyl(CyProfile* p, CyProfile.ProfileId id) { return p->Active == id; }
-    internal static bool gym(CyProfile* p) { return p->Active == 0; }
-    internal static void gyo(CyProfile* p, CyProfile.ProfileId id) { p->Active = id; }
+    internal static void SetProfileType(CyProfile* p, CyProfile.eType type, long a, long b, long c, long d, long e) { p->Type = type; }
+    internal static bool IsProfileActive(CyProfile* p, CyProfile.ProfileId id) { return p->Active == id; }
+    internal static bool CanActivateProfile(CyProfile* p) { return p->Active == 0; }
+    internal static void ActivateProfile(CyProfile* p, CyProfile.ProfileId id) { p->Active = id; }
 
     // Geometry: assignments store the sizes and corners.
-    internal static void ihn(Tls.GeomBox* box, double x, double y, double z)
+    internal static void SetBoxSize(Tls.GeomBox* box, double x, double y, double z)
     {
         Pnt3Dbl center = new Pnt3Dbl { X = (box->Min.X + box->Max.X) / 2, Y = (box->Min.Y + box->Max.Y) / 2, Z = (box->Min.Z + box->Max.Z) / 2 };
         box->Min = new Pnt3Dbl { X = center.X - x / 2, Y = center.Y - y / 2, Z = center.Z - z / 2 };
         box->Max = new Pnt3Dbl { X = center.X + x / 2, Y = center.Y + y / 2, Z = center.Z + z / 2 };
     }
-    internal static void iho(Tls.GeomBox* box, Pnt3Dbl* min, Pnt3Dbl* max) { box->Min = *min; box->Max = *max; }
-    internal static void igx(Tls.GeomCylinder* cylinder, double radius, double height) { cylinder->Radius = radius; cylinder->Height = height; }
+    internal static void SetBoxCorners(Tls.GeomBox* box, Pnt3Dbl* min, Pnt3Dbl* max) { box->Min = *min; box->Max = *max; }
+    internal static void SetCylinderSize(Tls.GeomCylinder* cylinder, double radius, double height) { cylinder->Radius = radius; cylinder->Height = height; }
     internal static void igt(Tls.GeomBoundBox* p) { }
     internal static void ihc(Tls.GeomBoundCylinder* p) { }
 
@@ -352,7 +352,7 @@ internal unsafe class NativeCore
     internal static void ifc(CyPointLodData.PointIterator* p) { }
     internal static void kcm(locale* p) { }
     internal static void kfw(boost.anq* p) { }
-    internal static void kmy(PceGroupIdMapper* p) { }
+    internal static void DestructGroupIdMapper(PceGroupIdMapper* p) { }
     internal static void mcq(Pnt3Dbl* p) { }
     internal static void mea(ImpRefCountableLocking* p) { }
     internal static void mfa(ImpDbComponentRef* p) { }
