@@ -113,8 +113,8 @@ partial class Module1
     {
         if (a != _Right)
         {
-            gkj(a, true, 0ul);
-            gkc(a, _Right);
+            TidyString(a, true, 0ul);
+            MoveString(a, _Right);
         }
 
         return a;
@@ -122,14 +122,14 @@ partial class Module1
 
     internal unsafe static void ClearString(NativeLayouts.cw* a)
     {
-        gkj(a, true, 0ul);
+        TidyString(a, true, 0ul);
     }
 
     internal unsafe static NativeLayouts.cw* AssignStringRange(NativeLayouts.cw* a, NativeLayouts.cw* _Right)
     {
         if (a != _Right)
         {
-            gkd(a, _Right, 0ul, ulong.MaxValue);
+            AssignSubstring(a, _Right, 0ul, ulong.MaxValue);
         }
 
         return a;
@@ -137,7 +137,7 @@ partial class Module1
 
     internal unsafe static NativeLayouts.cw* CopyString(NativeLayouts.cw* a, NativeLayouts.cw* _Right)
     {
-        return ghr(a, _Right, 0ul, ulong.MaxValue);
+        return CopySubstring(a, _Right, 0ul, ulong.MaxValue);
     }
 
     internal unsafe static void DisposeDx(NativeLayouts.NativeBlock24I* a)
@@ -334,7 +334,7 @@ partial class Module1
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal unsafe static bool CompareStrings(NativeLayouts.gc* a, NativeLayouts.cw* _Left, NativeLayouts.cw* _Right)
     {
-        return gqv(_Left, _Right);
+        return StringLess(_Left, _Right);
     }
 
     internal unsafe static NativeLayouts.gg* CopyEi(NativeLayouts.ei* a, NativeLayouts.gg* b)
@@ -1261,7 +1261,7 @@ partial class Module1
         {
             System.IntPtr intPtr = System.Runtime.InteropServices.Marshal.StringToHGlobalAnsi(s);
 
-            gho(rlt, (sbyte*)intPtr.ToPointer());
+            AssignCString(rlt, (sbyte*)intPtr.ToPointer());
 
             System.Runtime.InteropServices.Marshal.FreeHGlobal(intPtr);
 

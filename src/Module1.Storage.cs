@@ -110,14 +110,15 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// The first 8 bytes of a are cleared before grd runs, so grd starts from a zero field rather
-    /// than whatever the memory held. Only the first 8-byte word of A_0 is passed on.
+    /// The first 8 bytes of a are cleared before AssignPointer runs, so AssignPointer starts from a
+    /// zero field rather than whatever the memory held. Only the first 8-byte word of A_0 is passed
+    /// on.
     /// </summary>
     [SpecialName]
     internal unsafe static CyPsSetInBasePtr* InitializeFromSource(CyPsSetInBasePtr* a, CyPsSetInBasePtr* A_0)
     {
         *(long*)a = 0L;
-        grd((NativeRecord8J*)a, *(long*)A_0);
+        AssignPointer((NativeRecord8J*)a, *(long*)A_0);
         return a;
     }
 
@@ -130,14 +131,14 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// glh is skipped when both pointers hold the same address, so assigning an object to itself
-    /// leaves it untouched. a is returned either way.
+    /// AssignSubstring is skipped when both pointers hold the same address, so assigning an object
+    /// to itself leaves it untouched. a is returned either way.
     /// </summary>
     internal unsafe static NativeLayouts.bd* AssignIfDifferent(NativeLayouts.bd* a, NativeLayouts.bd* _Right)
     {
         if (a != _Right)
         {
-            glh(a, _Right, 0UL, ulong.MaxValue);
+            AssignSubstring(a, _Right, 0UL, ulong.MaxValue);
         }
         return a;
     }
@@ -547,17 +548,17 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// This makes the same iti call as ReleaseTriMeshBuffer, reached through a cast to
+    /// This makes the same AssignPointer call as ReleaseTriMeshBuffer, reached through a cast to
     /// NativeRecord8L.
     /// </summary>
     internal unsafe static void ReleaseTriMeshData(ImpTriMeshDataPtr* thisPtr)
     {
-        iti((NativeRecord8L*)thisPtr, 0L);
+        AssignPointer((NativeRecord8L*)thisPtr, 0L);
     }
 
     internal unsafe static void ReleasePointQuery(CyPointQueryPtr* thisPtr)
     {
-        gwy((NativeRecord8E*)thisPtr, 0L);
+        AssignPointer((NativeRecord8E*)thisPtr, 0L);
     }
 
     internal unsafe static void ReleaseLodQuerySequencer(CyPointLodQuerySequencer* thisPtr)
@@ -585,7 +586,7 @@ internal partial class Module1
     /// </summary>
     internal unsafe static void ReleasePointData(CyPointDataPtr* thisPtr)
     {
-        ipg((NativeRecord8B*)thisPtr, 0L);
+        AssignPointer((NativeRecord8B*)thisPtr, 0L);
     }
 
     internal unsafe static void RemovePointSet(CyPointViewMgr* thisPtr, int pointSetId)
@@ -600,7 +601,7 @@ internal partial class Module1
 
     internal unsafe static void ReleaseNodeTrace(iz* thisPtr)
     {
-        grk(thisPtr, 0L);
+        AssignPointer(thisPtr, 0L);
     }
 
     internal unsafe static void ReleaseSequence(NativeLayouts.NativeBlock24Bytes48* thisPtr)
@@ -637,7 +638,7 @@ internal partial class Module1
 
     internal unsafe static void ClearCollection(NativeRecord8F* thisPtr)
     {
-        isc(thisPtr, 0L);
+        AssignPointer(thisPtr, 0L);
     }
 
     /// <summary>
@@ -645,7 +646,7 @@ internal partial class Module1
     /// </summary>
     internal unsafe static void AssignRenderData(NativeRecord8F* thisPtr, long renderData)
     {
-        isc(thisPtr, renderData);
+        AssignPointer(thisPtr, renderData);
     }
 
     internal unsafe static NativeLayouts.ys* CopyHandleValueE(NativeLayouts.uv* a, NativeLayouts.ys* b)
@@ -690,12 +691,12 @@ internal partial class Module1
 
     internal unsafe static void ReleasePointDataBuffer(NativeRecord8B* thisPtr)
     {
-        ipg(thisPtr, 0L);
+        AssignPointer(thisPtr, 0L);
     }
 
     internal unsafe static void ReleaseTriMeshBuffer(NativeRecord8L* thisPtr)
     {
-        iti(thisPtr, 0L);
+        AssignPointer(thisPtr, 0L);
     }
 
     internal unsafe static void ResetPointIteratorA(PackedBlock.iterator* thisPtr)

@@ -84,27 +84,27 @@ partial class Module1
     }
 
     internal static unsafe void ReleaseExprPtr(CyPsExprPtr* self) {
-        gkj((NativeRecord8G*)(self), 0);
+        AssignPointer((NativeRecord8G*)(self), 0);
     }
 
     /// <summary>
-    /// Both release and assignment go through gkj. Release passes 0 where assignment passes the 8
-    /// bytes found at other.
+    /// Both release and assignment go through AssignPointer. Release passes 0 where assignment
+    /// passes the 8 bytes found at other.
     /// </summary>
     internal static unsafe CyPsExprPtr* AssignExprPtr(CyPsExprPtr* self, CyPsExprPtr* other) {
-        gkj((NativeRecord8G*)(self), *(long*)other);
+        AssignPointer((NativeRecord8G*)(self), *(long*)other);
         return self;
     }
 
     internal static unsafe void ReleaseGeomBoundPtr(CyGeomBoundPtr* self) {
-        gkr((NativeRecord8A*)(self), 0);
+        AssignPointer((NativeRecord8A*)(self), 0);
     }
 
     internal static unsafe void ResetRgbData(ImpRgbData* self) {
     }
 
     internal static unsafe void ReleaseFilterPtr(CyPsFilterPtr* self) {
-        gkt((NativeRecord8H*)(self), 0);
+        AssignPointer((NativeRecord8H*)(self), 0);
     }
 
     /// <summary>
@@ -139,25 +139,25 @@ partial class Module1
     }
 
     internal static unsafe void ClearString(NativeLayouts.bc* self) {
-        gld(self, true, 0);
+        TidyString(self, true, 0);
     }
 
     /// <summary>
     /// Passes offset 0 and count ulong.MaxValue.
     /// </summary>
     internal static unsafe NativeLayouts.bc* CopyString(NativeLayouts.bc* self, NativeLayouts.bc* _Right) {
-        return gkf(self, _Right, 0, ulong.MaxValue);
+        return CopySubstring(self, _Right, 0, ulong.MaxValue);
     }
 
     internal static unsafe void ClearWString(NativeLayouts.bd* self) {
-        gli(self, true, 0);
+        TidyString(self, true, 0);
     }
 
     /// <summary>
-    /// Makes the same gkj call with 0 as ReleaseExprPtr.
+    /// Makes the same AssignPointer call with 0 as ReleaseExprPtr.
     /// </summary>
     internal static unsafe void ReleaseCp(NativeRecord8G* self) {
-        gkj(self, 0);
+        AssignPointer(self, 0);
     }
 
     internal static unsafe void ReleaseCr(NativeLayouts.NativeBlock24Bytes74* self) {
@@ -173,11 +173,11 @@ partial class Module1
     }
 
     internal static unsafe void ReleaseCt(NativeRecord8A* self) {
-        gkr(self, 0);
+        AssignPointer(self, 0);
     }
 
     internal static unsafe void ReleaseCv(NativeRecord8H* self) {
-        gkt(self, 0);
+        AssignPointer(self, 0);
     }
 
     internal static unsafe void ReleaseBe(NativeLayouts.be* self) {
@@ -284,7 +284,7 @@ partial class Module1
     }
 
     internal static unsafe void ReleaseSetInBasePtr(CyPsSetInBasePtr* self) {
-        grd((NativeRecord8J*)(self), 0);
+        AssignPointer((NativeRecord8J*)(self), 0);
     }
 
     /// <summary>
@@ -316,13 +316,13 @@ partial class Module1
     }
 
     /// <summary>
-    /// Copies _Right into self through gld and then gla. The address check makes self-assignment a
-    /// no-op, so gld never runs on the string about to be copied from.
+    /// Moves _Right into self through TidyString and then MoveString. The address check makes
+    /// self-assignment a no-op, so TidyString never runs on the string about to be moved from.
     /// </summary>
     internal static unsafe NativeLayouts.bc* AssignStringSafe(NativeLayouts.bc* self, NativeLayouts.bc* _Right) {
         if (self != _Right) {
-            gld(self, true, 0);
-            gla(self, _Right);
+            TidyString(self, true, 0);
+            MoveString(self, _Right);
         }
         return self;
     }
@@ -333,7 +333,7 @@ partial class Module1
     /// </summary>
     internal static unsafe NativeLayouts.bc* AssignStringCopy(NativeLayouts.bc* self, NativeLayouts.bc* _Right) {
         if (self != _Right) {
-            glb(self, _Right, 0, ulong.MaxValue);
+            AssignSubstring(self, _Right, 0, ulong.MaxValue);
         }
         return self;
     }
@@ -396,7 +396,7 @@ partial class Module1
     }
 
     internal static unsafe void ReleaseSetPtr(CyPsSetPtr* self) {
-        gvy((NativeRecord8I*)(self), 0);
+        AssignPointer((NativeRecord8I*)(self), 0);
     }
 
     /// <summary>
@@ -451,7 +451,7 @@ partial class Module1
     }
 
     internal static unsafe void ReleaseJg(NativeRecord8I* self) {
-        gvy(self, 0);
+        AssignPointer(self, 0);
     }
 
     internal static unsafe NativeLayouts.NativeBlock16Bytes25* AssignIvSet(NativeLayouts.NativeBlock16Bytes25* self, NativeLayouts.NativeBlock16Bytes25* _Right) {
@@ -528,7 +528,7 @@ partial class Module1
     }
 
     internal static unsafe void ReleasePg(NativeRecord8E* self) {
-        gwy(self, 0);
+        AssignPointer(self, 0);
     }
 
     /// <summary>
@@ -856,7 +856,7 @@ partial class Module1
     }
 
     internal static unsafe void ReleaseLodDataPtr(CyPointLodDataPtr* self) {
-        gww((NativeRecord8C*)(self), 0);
+        AssignPointer((NativeRecord8C*)(self), 0);
     }
 
     internal static unsafe NativeLayouts.df* CopyCkToDf(NativeLayouts.ck* self, NativeLayouts.df* result) {
@@ -993,13 +993,13 @@ partial class Module1
     }
 
     /// <summary>
-    /// This is the wide-string counterpart of AssignStringSafe: gli, then hox, skipped when both
-    /// pointers are equal.
+    /// This is the wide-string counterpart of AssignStringSafe: TidyString, then MoveString,
+    /// skipped when both pointers are equal.
     /// </summary>
     internal static unsafe NativeLayouts.bd* AssignWString(NativeLayouts.bd* self, NativeLayouts.bd* _Right) {
         if (self != _Right) {
-            gli(self, true, 0);
-            hox(self, _Right);
+            TidyString(self, true, 0);
+            MoveString(self, _Right);
         }
         return self;
     }
@@ -1083,7 +1083,7 @@ partial class Module1
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool CompareStrings(NativeLayouts.py* self, NativeLayouts.bc* _Left, NativeLayouts.bc* _Right) {
-        return hmy(_Left, _Right);
+        return StringLess(_Left, _Right);
     }
 
     internal static unsafe NativeLayouts.py* IdentityPy(NativeLayouts.Block16Sized104* self, NativeLayouts.py* result) {

@@ -113,18 +113,18 @@ internal unsafe class NativeCore
         return string.CompareOrdinal(new string((sbyte*)l->Text, 0, (int)l->Length), new string((sbyte*)r->Text, 0, (int)r->Length)) < 0;
     }
 
-    internal static void gld(bc* s, bool built, ulong newSize) { Tidy(s); }
-    internal static void gli(bd* s, bool built, ulong newSize) { Tidy(s); }
-    internal static void gkj(cw* s, bool built, ulong newSize) { Tidy(s); }
-    internal static void gla(bc* s, bc* right) { Move(s, right); }
-    internal static void hox(bd* s, bd* right) { Move(s, right); }
-    internal static void gkc(cw* s, cw* right) { Move(s, right); }
-    internal static bc* gkf(bc* s, bc* right, ulong offset, ulong count) { return (bc*)Assign(s, right, offset, count, 1); }
-    internal static void glb(bc* s, bc* right, ulong offset, ulong count) { Assign(s, right, offset, count, 1); }
-    internal static void glh(bd* s, bd* right, ulong offset, ulong count) { Assign(s, right, offset, count, 2); }
-    internal static void gkd(cw* s, cw* right, ulong offset, ulong count) { Assign(s, right, offset, count, 1); }
-    internal static cw* ghr(cw* s, cw* right, ulong offset, ulong count) { return (cw*)Assign(s, right, offset, count, 1); }
-    internal static void gho(cw* s, sbyte* text)
+    internal static void TidyString(bc* s, bool built, ulong newSize) { Tidy(s); }
+    internal static void TidyString(bd* s, bool built, ulong newSize) { Tidy(s); }
+    internal static void TidyString(cw* s, bool built, ulong newSize) { Tidy(s); }
+    internal static void MoveString(bc* s, bc* right) { Move(s, right); }
+    internal static void MoveString(bd* s, bd* right) { Move(s, right); }
+    internal static void MoveString(cw* s, cw* right) { Move(s, right); }
+    internal static bc* CopySubstring(bc* s, bc* right, ulong offset, ulong count) { return (bc*)Assign(s, right, offset, count, 1); }
+    internal static void AssignSubstring(bc* s, bc* right, ulong offset, ulong count) { Assign(s, right, offset, count, 1); }
+    internal static void AssignSubstring(bd* s, bd* right, ulong offset, ulong count) { Assign(s, right, offset, count, 2); }
+    internal static void AssignSubstring(cw* s, cw* right, ulong offset, ulong count) { Assign(s, right, offset, count, 1); }
+    internal static cw* CopySubstring(cw* s, cw* right, ulong offset, ulong count) { return (cw*)Assign(s, right, offset, count, 1); }
+    internal static void AssignCString(cw* s, sbyte* text)
     {
         ulong length = 0;
         while (text[length] != 0) length++;
@@ -132,21 +132,21 @@ internal unsafe class NativeCore
         Assign(s, &source, 0, ulong.MaxValue, 1);
     }
     internal static void hro(bc* s) { s->Text = null; s->Length = 0; }
-    internal static bool hmy(bc* left, bc* right) { return Less(left, right); }
-    internal static bool gqv(cw* left, cw* right) { return Less(left, right); }
+    internal static bool StringLess(bc* left, bc* right) { return Less(left, right); }
+    internal static bool StringLess(cw* left, cw* right) { return Less(left, right); }
 
     // Smart pointers and handles: an assignment stores the value.
-    internal static void gkj(NativeRecord8G* p, long value) { *(long*)p = value; }
-    internal static void gkr(NativeRecord8A* p, long value) { *(long*)p = value; }
-    internal static void gkt(NativeRecord8H* p, long value) { *(long*)p = value; }
-    internal static void grd(NativeRecord8J* p, long value) { *(long*)p = value; }
-    internal static void gvy(NativeRecord8I* p, long value) { *(long*)p = value; }
-    internal static void gww(NativeRecord8C* p, long value) { *(long*)p = value; }
-    internal static void gwy(NativeRecord8E* p, long value) { *(long*)p = value; }
-    internal static void ipg(NativeRecord8B* p, long value) { *(long*)p = value; }
-    internal static void iti(NativeRecord8L* p, long value) { *(long*)p = value; }
-    internal static void isc(NativeRecord8F* p, long value) { *(long*)p = value; }
-    internal static void grk(iz* p, long value) { *(long*)p = value; }
+    internal static void AssignPointer(NativeRecord8G* p, long value) { *(long*)p = value; }
+    internal static void AssignPointer(NativeRecord8A* p, long value) { *(long*)p = value; }
+    internal static void AssignPointer(NativeRecord8H* p, long value) { *(long*)p = value; }
+    internal static void AssignPointer(NativeRecord8J* p, long value) { *(long*)p = value; }
+    internal static void AssignPointer(NativeRecord8I* p, long value) { *(long*)p = value; }
+    internal static void AssignPointer(NativeRecord8C* p, long value) { *(long*)p = value; }
+    internal static void AssignPointer(NativeRecord8E* p, long value) { *(long*)p = value; }
+    internal static void AssignPointer(NativeRecord8B* p, long value) { *(long*)p = value; }
+    internal static void AssignPointer(NativeRecord8L* p, long value) { *(long*)p = value; }
+    internal static void AssignPointer(NativeRecord8F* p, long value) { *(long*)p = value; }
+    internal static void AssignPointer(iz* p, long value) { *(long*)p = value; }
     internal static void mfb(ImpDbComponentRef* p, ImpDbComponentRef* other) { *(long*)p = *(long*)other; }
     internal static void gxr(ji* p, ji* other) { *(long*)p = *(long*)other; }
     internal static void kfx(boost.anq* p, boost.anq* other) { *(long*)p = *(long*)other; }
@@ -211,9 +211,9 @@ internal unsafe class NativeCore
     // Progress updater: title, messages, counter and cancelled state.
     internal static ImpProgressUpdater* ConstructProgressUpdater(ImpProgressUpdater* p) { *p = default(ImpProgressUpdater); return p; }
     internal static void LaunchProgress(ImpProgressUpdaterBase* p, bool show) { p->Launched = show; }
-    internal static void SetProgressTitle(ImpProgressUpdaterBase* p, sbyte* title) { gho((cw*)&p->Title, title); }
-    internal static void SetProgressMessage(ImpProgressUpdaterBase* p, sbyte* message, int level) { gho((cw*)&p->Message, message); }
-    internal static void SetProgressSecondaryMessage(ImpProgressUpdaterBase* p, sbyte* message, int level) { gho((cw*)&p->SecondaryMessage, message); }
+    internal static void SetProgressTitle(ImpProgressUpdaterBase* p, sbyte* title) { AssignCString((cw*)&p->Title, title); }
+    internal static void SetProgressMessage(ImpProgressUpdaterBase* p, sbyte* message, int level) { AssignCString((cw*)&p->Message, message); }
+    internal static void SetProgressSecondaryMessage(ImpProgressUpdaterBase* p, sbyte* message, int level) { AssignCString((cw*)&p->SecondaryMessage, message); }
     internal static void NewProgressCounter(ImpProgressUpdaterBase* p, long maxCount, float percentage, float frequency, float scale) { p->MaxCount = maxCount; p->Count = 0; }
     internal static void IncrementProgress(ImpProgressUpdaterBase* p, int count) { p->Count += count; }
     internal static bool IsProgressCanceled(ImpProgressUpdaterBase* p) { return p->Canceled; }
