@@ -7,7 +7,7 @@ partial class Module1
 
     internal unsafe static void RegisterSecondExitHandler()
     {
-        _atexit_m((delegate*<void>)(&fdr));
+        _atexit_m(&SecondExitHandler);
     }
 
     internal unsafe static void ReleaseIteratorBase(NativeLayouts._Iterator_base0* a, void* A_0)

@@ -74,7 +74,7 @@ internal unsafe partial class Module1
 		{
 			if (!constructed)
 			{
-				___CxxCallUnwindDelDtor((delegate* <void*, void>)(&ias), ptr);
+				___CxxCallUnwindDelDtor(&DeleteScriptConsolePanel, ptr);
 			}
 		}
 		return (CObject*)result;

@@ -227,7 +227,7 @@ partial class Module1
     }
 
     internal static unsafe void RegisterExitHandler() {
-        _atexit_m(&gow);
+        _atexit_m(&ExitHandler);
     }
 
     internal static unsafe void ResetAppearance(ImpAppearance* self) {

@@ -70,10 +70,10 @@ internal unsafe class NativeCore
     internal static int VariantClear(tagVARIANT* v) { *(long*)v = 0; return 0; }
     internal static void icm(ulong bstr) { Marshal.FreeBSTR((IntPtr)(long)bstr); }
 
-    // Exit routines and the unwinding disposer.
-    internal static void gow() { }
-    internal static void fdr() { }
-    internal static void ias(void* p) { Module1.delete(p); }
+    // Exit routines and the unwinding disposer of the script console panel.
+    internal static void ExitHandler() { }
+    internal static void SecondExitHandler() { }
+    internal static void DeleteScriptConsolePanel(void* p) { Module1.delete(p); }
 
     // Allocation failures (length_error and bad_alloc): the callers return null after them.
     internal static void ReportAllocationFailure() { }

@@ -11,7 +11,7 @@ public unsafe class LifecycleTests
     {
         Module1.RegisterExitHandler();
         Module1.RegisterSecondExitHandler();
-        delegate*<void> first = &NativeCore.gow, second = &NativeCore.fdr;
+        delegate*<void> first = &NativeCore.ExitHandler, second = &NativeCore.SecondExitHandler;
         Assert.Contains((IntPtr)first, NativeCore.ExitRoutines);
         Assert.Contains((IntPtr)second, NativeCore.ExitRoutines);
     }
