@@ -1,6 +1,6 @@
 partial class Module1
 {
-    internal unsafe static void* PlacementNew(ulong __unnamed000, void* _Where)
+    internal unsafe static void* PlacementNew(ulong size, void* _Where)
     {
         return _Where;
     }
@@ -10,7 +10,7 @@ partial class Module1
         _atexit_m(&SecondExitHandler);
     }
 
-    internal unsafe static void ReleaseIteratorBase(NativeLayouts._Iterator_base0* a, void* A_0)
+    internal unsafe static void ReleaseIteratorBase(NativeLayouts._Iterator_base0* a, void* place)
     {
     }
 
@@ -708,7 +708,7 @@ partial class Module1
     {
     }
 
-    internal unsafe static NativeLayouts.ge* AllocateNodesGe(ulong _Count, NativeLayouts.ge* __unnamed001)
+    internal unsafe static NativeLayouts.ge* AllocateNodesGe(ulong _Count, NativeLayouts.ge* unused)
     {
         void* result = null;
 
@@ -729,7 +729,7 @@ partial class Module1
         return (NativeLayouts.ge*)result;
     }
 
-    internal unsafe static NativeLayouts.hl* AllocateNodesHl(ulong _Count, NativeLayouts.hl* __unnamed001)
+    internal unsafe static NativeLayouts.hl* AllocateNodesHl(ulong _Count, NativeLayouts.hl* unused)
     {
         void* result = null;
 
@@ -750,7 +750,7 @@ partial class Module1
         return (NativeLayouts.hl*)result;
     }
 
-    internal unsafe static NativeLayouts.gq* AllocateNodesGq(ulong _Count, NativeLayouts.gq* __unnamed001)
+    internal unsafe static NativeLayouts.gq* AllocateNodesGq(ulong _Count, NativeLayouts.gq* unused)
     {
         void* result = null;
 
@@ -771,7 +771,7 @@ partial class Module1
         return (NativeLayouts.gq*)result;
     }
 
-    internal unsafe static NativeLayouts.gt* AllocateNodesGt(ulong _Count, NativeLayouts.gt* __unnamed001)
+    internal unsafe static NativeLayouts.gt* AllocateNodesGt(ulong _Count, NativeLayouts.gt* unused)
     {
         void* result = null;
 
@@ -792,7 +792,7 @@ partial class Module1
         return (NativeLayouts.gt*)result;
     }
 
-    internal unsafe static NativeLayouts.gv* AllocateNodesGv(ulong _Count, NativeLayouts.gv* __unnamed001)
+    internal unsafe static NativeLayouts.gv* AllocateNodesGv(ulong _Count, NativeLayouts.gv* unused)
     {
         void* result = null;
 
@@ -878,7 +878,7 @@ partial class Module1
     {
     }
 
-    internal unsafe static void* GetNullTypeInfoPointer(boost.detail.iu* a, type_info* A_0)
+    internal unsafe static void* GetNullTypeInfoPointer(boost.detail.iu* a, type_info* type)
     {
         return null;
     }
@@ -1055,7 +1055,7 @@ partial class Module1
         ibc(a);
     }
 
-    internal unsafe static void* GetNullTypeInfoOh(boost.detail.oh* a, type_info* A_0)
+    internal unsafe static void* GetNullTypeInfoOh(boost.detail.oh* a, type_info* type)
     {
         return null;
     }

@@ -942,8 +942,7 @@ internal unsafe partial class Module1
 	{
 		if ((object)GetPceUrlCacheFromHandle((aom*)slot) != (object)_new_ptr)
 		{
-			bool hasCurrent = GetPceUrlCacheFromHandle((aom*)slot) != null;
-			if (hasCurrent)
+			if (GetPceUrlCacheFromHandle((aom*)slot) != null)
 			{
 				(GetPceUrlCacheFromHandle((aom*)slot) as IDisposable)?.Dispose();
 			}

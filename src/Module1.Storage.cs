@@ -111,14 +111,14 @@ internal partial class Module1
 
     /// <summary>
     /// The first 8 bytes of a are cleared before AssignPointer runs, so AssignPointer starts from a
-    /// zero field rather than whatever the memory held. Only the first 8-byte word of A_0 is passed
-    /// on.
+    /// zero field rather than whatever the memory held. Only the first 8-byte word of source is
+    /// passed on.
     /// </summary>
     [SpecialName]
-    internal unsafe static CyPsSetInBasePtr* InitializeFromSource(CyPsSetInBasePtr* a, CyPsSetInBasePtr* A_0)
+    internal unsafe static CyPsSetInBasePtr* InitializeFromSource(CyPsSetInBasePtr* a, CyPsSetInBasePtr* source)
     {
         *(long*)a = 0L;
-        AssignPointer((NativeRecord8J*)a, *(long*)A_0);
+        AssignPointer((NativeRecord8J*)a, *(long*)source);
         return a;
     }
 
@@ -359,7 +359,7 @@ internal partial class Module1
         return result;
     }
 
-    internal unsafe static void ConverpcEPointCloud(ImpViewportIfc* pViewport, NativeLayouts.NativeBlock24Bytes62* rBaseRefs)
+    internal unsafe static void ConvertPcePointCloud(ImpViewportIfc* pViewport, NativeLayouts.NativeBlock24Bytes62* rBaseRefs)
     {
         hwj(pViewport, rBaseRefs);
     }

@@ -893,18 +893,18 @@ partial class Module1
             ImpTimer* _Nptr;
             // These 24 bytes are raw storage, and ConstructTimer then runs on them in place.
             ImpTimer* _Ptr = (ImpTimer*)@new(24);
-            bool _Bool = false;
-            // _Bool becomes true only after ConstructTimer returns. If ConstructTimer throws, the
-            // finally block frees the 24 bytes, so a failed construction leaks nothing.
+            bool constructed = false;
+            // constructed becomes true only after ConstructTimer returns. If ConstructTimer throws,
+            // the finally block frees the 24 bytes, so a failed construction leaks nothing.
             try {
                 if (_Ptr != null) {
                     _Nptr = ConstructTimer(_Ptr);
                 } else {
                     _Nptr = null;
                 }
-                _Bool = true;
+                constructed = true;
             } finally {
-                if (!_Bool) {
+                if (!constructed) {
                     delete(_Ptr);
                 }
             }
