@@ -68,9 +68,8 @@ partial class GeneralColorer : IColorGenerator, IDisposable
 
         // The shading type carries three fields in this order: RGBA colour, tag, and a three-byte
         // normal.
-        TypeInfo colorType = TypeInfoFactory.GetTypeInfo(typeof(NVPrimitiveNamedValuesEx));
-        _ColorType = colorType;
-        colorType.AddField(PointCloudRendererFields.RgbaColorProperty);
+        _ColorType = TypeInfoFactory.GetTypeInfo(typeof(NVPrimitiveNamedValuesEx));
+        _ColorType.AddField(PointCloudRendererFields.RgbaColorProperty);
         _ColorType.AddField(CyclonePointShader.TagField);
         _ColorType.AddField(PointCloudRendererFields.Normal3UByteProperty);
     }

@@ -519,18 +519,10 @@ partial class Module1
     {
         int flags = 0;
 
-        int initial;
-
-        if ((_Mode & 1) != 0)
+        if ((_Mode & 1) == 0)
         {
-            initial = flags;
+            flags = 4;
         }
-        else
-        {
-            initial = 4;
-        }
-
-        flags = initial;
 
         if ((_Mode & 2) == 0)
         {
@@ -943,14 +935,12 @@ partial class Module1
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal unsafe static bool TryActivateProfile(CyProfile* a, CyProfile.ProfileId app_server_type)
     {
-        bool result = true;
-
-        if (IsProfileActive(a, app_server_type) == result)
+        if (IsProfileActive(a, app_server_type))
         {
             return true;
         }
 
-        if (CanActivateProfile(a) == result)
+        if (CanActivateProfile(a))
         {
             ActivateProfile(a, app_server_type);
 
@@ -1288,30 +1278,24 @@ partial class Module1
             text = null;
         }
 
-        string result = text;
-
-        return result;
+        return text;
     }
 
     internal static int toHRESULT(System.Exception e)
     {
         System.Reflection.PropertyInfo property = null;
 
-        int result;
-
         try
         {
             property = typeof(System.Exception).GetProperty("HResult", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.GetProperty);
 
-            if (property != (System.Reflection.PropertyInfo)null)
+            if (property != null)
             {
                 int hresult = (int)property.GetValue(e, null);
 
                 if (hresult < 0)
                 {
-                    result = hresult;
-
-                    return result;
+                    return hresult;
                 }
             }
         }
@@ -1319,9 +1303,7 @@ partial class Module1
         {
         }
 
-        result = -2147418113;
-
-        return result;
+        return -2147418113;
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]

@@ -44,8 +44,7 @@ internal partial class Module1
         // strcat_s appends to whatever null-terminated text is already in _Dest, and 260 is the
         // destination capacity in bytes including the terminator; a nonzero result means the text
         // did not fit.
-        int result = strcat_s((sbyte*)_Dest, 260uL, _Source);
-        return result;
+        return strcat_s((sbyte*)_Dest, 260uL, _Source);
     }
 
     internal unsafe static int InitSapService(sbyte* urlSAPServices, sbyte* _serviceCredential, int requestTimeout, sbyte* proxy, ref clm_win32.services.sap.ZFNOCLMService zfnos)

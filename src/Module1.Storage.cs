@@ -150,70 +150,64 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool Powerof2(double size)
     {
-        bool result;
         if (size < 1.0)
         {
-            // num is halved from 0.5 down to 2^-16. Because num only falls, once size is larger
-            // than num no later step can match, and the loop stops early. Example: 0.125 matches
+            // power is halved from 0.5 down to 2^-16. Because power only falls, once size is larger
+            // than power no later step can match, and the loop stops early. Example: 0.125 matches
             // on the third step, while 0.3 is rejected on the second step (0.3 > 0.25).
-            double num = 1.0;
+            double power = 1.0;
             int i = 0;
             while (i < 16)
             {
-                num *= 0.5;
-                if (size == num)
+                power *= 0.5;
+                if (size == power)
                 {
-                    result = true;
-                    return result;
+                    return true;
                 }
-                if (size > num)
+                if (size > power)
                 {
-                    result = false;
-                    return result;
+                    return false;
                 }
                 i++;
             }
             // This is reached for zero, negative values and positive values below 2^-16, none of
-            // which ever exceeds num.
-            result = false;
+            // which ever exceeds power.
+            return false;
         }
         else
         {
-            // The cast truncates toward zero. For 6.5, num2 is 6, and the fraction check below
+            // The cast truncates toward zero. For 6.5, whole is 6, and the fraction check below
             // rejects it.
-            uint num2 = (uint)size;
+            uint whole = (uint)size;
             // Only a fractional part above 1e-12 is rejected. 4.0000000000001 counts as 4 and
             // passes, while 3.9999999999999 truncates to 3 and fails. Values below 1 get no such
             // tolerance and must match exactly.
-            if (Math.Abs(size - (double)num2) > 1E-12)
+            if (Math.Abs(size - whole) > 1E-12)
             {
-                result = false;
+                return false;
             }
             else
             {
-                // The loop walks 1, 2, 4 … 2^31 and stops at the first power larger than num2. For
+                // The loop walks 1, 2, 4 … 2^31 and stops at the first power larger than whole. For
                 // 6 it stops at 8 and returns false.
                 uint j = 0U;
                 while (j < 32U)
                 {
-                    uint num3 = 1U << (int)j;
-                    if (num2 == num3)
+                    uint power = 1U << (int)j;
+                    if (whole == power)
                     {
-                        result = true;
-                        return result;
+                        return true;
                     }
-                    if (num2 < num3)
+                    if (whole < power)
                     {
-                        result = false;
-                        return result;
+                        return false;
                     }
                     j += 1U;
                 }
-                // This is reached only when num2 is above 2^31, after all 32 shifts.
-                result = false;
+                // This is reached only when whole is above 2^31, after all 32 shifts.
+                return false;
             }
         }
-        return result;
     }
 
     internal unsafe static void ResetIpAddress(ImpIPAddr* thisPtr)
@@ -293,10 +287,10 @@ internal partial class Module1
     /// </summary>
     internal unsafe static void CloseInfoHandle(CCycloneSMZfsInfo* thisPtr)
     {
-        ulong num = (ulong)(*(long*)thisPtr);
-        if (num != 0UL)
+        ulong handle = (ulong)(*(long*)thisPtr);
+        if (handle != 0UL)
         {
-            CloseHandle(num);
+            CloseHandle(handle);
             *(long*)thisPtr = 0L;
         }
     }
@@ -738,19 +732,19 @@ internal partial class Module1
     /// </summary>
     internal unsafe static void ReleaseHandleA(aha* thisPtr)
     {
-        ulong num = (ulong)(*(long*)thisPtr);
-        if (num != 0UL)
+        ulong handle = (ulong)(*(long*)thisPtr);
+        if (handle != 0UL)
         {
-            mwf(num);
+            mwf(handle);
         }
     }
 
     internal unsafe static void ReleaseHandleB(ahb* thisPtr)
     {
-        ulong num = (ulong)(*(long*)thisPtr);
-        if (num != 0UL)
+        ulong handle = (ulong)(*(long*)thisPtr);
+        if (handle != 0UL)
         {
-            mwf(num);
+            mwf(handle);
         }
     }
 
@@ -770,10 +764,10 @@ internal partial class Module1
 
     internal unsafe static void ReleaseHandleC(ahe* thisPtr)
     {
-        ulong num = (ulong)(*(long*)thisPtr);
-        if (num != 0UL)
+        ulong handle = (ulong)(*(long*)thisPtr);
+        if (handle != 0UL)
         {
-            mwf(num);
+            mwf(handle);
         }
     }
 
