@@ -1117,7 +1117,7 @@ partial class Module1
 
         if (value != 0ul)
         {
-            icm(value);
+            SysFreeString(value);
 
             *(long*)a = 0L;
         }
@@ -1129,7 +1129,7 @@ partial class Module1
 
         if (value != 0ul)
         {
-            icm(value);
+            SysFreeString(value);
 
             *(long*)a = 0L;
         }

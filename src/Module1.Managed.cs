@@ -149,7 +149,7 @@ internal unsafe partial class Module1
 
 	internal static unsafe void ReleaseScriptPanel(CImpScriptConsolePanel* panel)
 	{
-		kei(panel);
+		DestructScriptConsolePanel(panel);
 	}
 
 	internal static unsafe void ReleaseNodeBuffer(NativeLayouts.NativeBlock24Bytes46* buffer)
@@ -237,13 +237,14 @@ internal unsafe partial class Module1
 	}
 
 	/// <summary>
-	/// Compares two single characters by passing both through the comparer's locale with nhv and
-	/// checking the results for equality; only the first character of each argument is read.
+	/// Compares two single characters by passing both through the comparer's locale with
+	/// ToLowerChar and checking the results for equality; only the first character of each argument
+	/// is read.
 	/// </summary>
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool EqualsIgnoreCase(boost.algorithm.is_iequal* comparer, sbyte* Arg1, sbyte* Arg2)
 	{
-		return nhv(kex((NativeLayouts.locale*)comparer), *Arg1) == nhv(kex((NativeLayouts.locale*)comparer), *Arg2);
+		return ToLowerChar(GetCtypeFacet((NativeLayouts.locale*)comparer), *Arg1) == ToLowerChar(GetCtypeFacet((NativeLayouts.locale*)comparer), *Arg2);
 	}
 
 	internal static unsafe boost.anp* InitFunctionObject(boost.anp* result, boost.detail.function.function_buffer* function_obj_ptr, NativeLayouts.bt a0, NativeLayouts.bt a1)
@@ -258,10 +259,10 @@ internal unsafe partial class Module1
 	internal static uint GetScriptOutputResolution()
 	{
 		int resolution = 4;
-		ImpResolutionPrefsMgr* ptr = nja();
+		ImpResolutionPrefsMgr* ptr = GetResolutionPrefsMgr();
 		if (ptr != null)
 		{
-			resolution = njb(ptr);
+			resolution = GetResolution(ptr);
 		}
 		return (uint)resolution;
 	}
@@ -1128,7 +1129,7 @@ internal unsafe partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool IsBlockIdLess(NativeLayouts.ary* comparer, CyPceBlockId* _Left, CyPceBlockId* _Right)
 	{
-		return lfu(_Left, _Right);
+		return BlockIdLess(_Left, _Right);
 	}
 
 	internal static unsafe void FreeAslNode(NativeLayouts.arz* allocator, NativeLayouts.asl* _Pnode)

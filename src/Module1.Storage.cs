@@ -311,7 +311,7 @@ internal partial class Module1
 
     internal unsafe static void FreeArrayStorage(ImpDArrayPnt3Dbl* thisPtr)
     {
-        mfr((ImpDArrayStorage*)thisPtr);
+        DestroyArrayStorage((ImpDArrayStorage*)thisPtr);
     }
 
     /// <summary>
@@ -523,11 +523,11 @@ internal partial class Module1
 
     /// <summary>
     /// GetActiveWindow only reports a window attached to the calling thread's message queue. On a
-    /// thread without one, mvt receives a null handle.
+    /// thread without one, CWndFromHandle receives a null handle.
     /// </summary>
     internal unsafe static CWnd* GetActiveWindowWrapper()
     {
-        return mvt(GetActiveWindow());
+        return CWndFromHandle(GetActiveWindow());
     }
 
     /// <summary>

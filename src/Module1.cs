@@ -69,14 +69,14 @@ partial class Module1
     }
 
     internal static unsafe void ReleaseDbObjRef(ImpDbObjRef* self) {
-        mfa((ImpDbComponentRef*)(self));
+        ReleaseComponentRef((ImpDbComponentRef*)(self));
     }
 
     /// <summary>
     /// Returns self so that assignments can be chained.
     /// </summary>
     internal static unsafe ImpDbObjRef* AssignDbObjRef(ImpDbObjRef* self, ImpDbObjRef* other) {
-        mfb((ImpDbComponentRef*)(self), (ImpDbComponentRef*)(other));
+        AssignComponentRef((ImpDbComponentRef*)(self), (ImpDbComponentRef*)(other));
         return self;
     }
 
@@ -108,31 +108,31 @@ partial class Module1
     }
 
     /// <summary>
-    /// Every typed array release casts to ImpDArrayStorage and calls mfr, so each array type must
-    /// share that layout at offset 0.
+    /// Every typed array release casts to ImpDArrayStorage and calls DestroyArrayStorage, so each
+    /// array type must share that layout at offset 0.
     /// </summary>
     internal static unsafe void ReleaseFloatArray(ImpDArrayFlt* self) {
-        mfr((ImpDArrayStorage*)(self));
+        DestroyArrayStorage((ImpDArrayStorage*)(self));
     }
 
     internal static unsafe void ReleaseCharArray(ImpDArrayChar* self) {
-        mfr((ImpDArrayStorage*)(self));
+        DestroyArrayStorage((ImpDArrayStorage*)(self));
     }
 
     internal static unsafe void ReleaseIntArray(ImpDArrayInt* self) {
-        mfr((ImpDArrayStorage*)(self));
+        DestroyArrayStorage((ImpDArrayStorage*)(self));
     }
 
     internal static unsafe void ReleasePoint3FloatArray(ImpDArrayPnt3Flt* self) {
-        mfr((ImpDArrayStorage*)(self));
+        DestroyArrayStorage((ImpDArrayStorage*)(self));
     }
 
     internal static unsafe void ReleaseVector3FloatArray(ImpDArrayVec3Flt* self) {
-        mfr((ImpDArrayStorage*)(self));
+        DestroyArrayStorage((ImpDArrayStorage*)(self));
     }
 
     internal static unsafe void ReleasePoint2DoubleArray(ImpDArrayPnt2Dbl* self) {
-        mfr((ImpDArrayStorage*)(self));
+        DestroyArrayStorage((ImpDArrayStorage*)(self));
     }
 
     internal static void NoOpInit() {
@@ -212,11 +212,11 @@ partial class Module1
     }
 
     internal static unsafe void ReleaseShortArray(ImpDArrayShort* self) {
-        mfr((ImpDArrayStorage*)(self));
+        DestroyArrayStorage((ImpDArrayStorage*)(self));
     }
 
     internal static unsafe void ReleaseDoubleArray(ImpDArrayDbl* self) {
-        mfr((ImpDArrayStorage*)(self));
+        DestroyArrayStorage((ImpDArrayStorage*)(self));
     }
 
     /// <summary>
@@ -948,10 +948,10 @@ partial class Module1
 
     /// <summary>
     /// Gridded and non-gridded writers alike are cast to ImpNonGriddedExporterBase and released
-    /// through hgm.
+    /// through DestroyExporter.
     /// </summary>
     internal static unsafe void ReleaseGriddedExporter(ImpGriddedExporterBase* self) {
-        hgm((ImpNonGriddedExporterBase*)(self));
+        DestroyExporter((ImpNonGriddedExporterBase*)(self));
     }
 
     internal static unsafe int GetTxtWriterSeven(ImpExportTxtWriter* self) {
@@ -965,7 +965,7 @@ partial class Module1
     }
 
     internal static unsafe void ReleaseRepWriter(ImpExportRepWriter* self) {
-        hgm((ImpNonGriddedExporterBase*)(self));
+        DestroyExporter((ImpNonGriddedExporterBase*)(self));
     }
 
     internal static unsafe void ReleaseAutoCursor(ImpAutoCursor* self) {
@@ -973,23 +973,23 @@ partial class Module1
     }
 
     internal static unsafe void ReleasePtsWriter(ImpExportPtsWriter* self) {
-        hgm((ImpNonGriddedExporterBase*)(self));
+        DestroyExporter((ImpNonGriddedExporterBase*)(self));
     }
 
     internal static unsafe void ReleasePtxWriter(ImpExportPtxWriter* self) {
-        hgm((ImpNonGriddedExporterBase*)(self));
+        DestroyExporter((ImpNonGriddedExporterBase*)(self));
     }
 
     internal static unsafe void ReleaseXyzWriter(ImpExportXyzWriter* self) {
-        hgm((ImpNonGriddedExporterBase*)(self));
+        DestroyExporter((ImpNonGriddedExporterBase*)(self));
     }
 
     internal static unsafe void ReleaseSimaWriter(ImpExportSimaWriter* self) {
-        hgm((ImpNonGriddedExporterBase*)(self));
+        DestroyExporter((ImpNonGriddedExporterBase*)(self));
     }
 
     internal static unsafe void ReleaseSyyWriter(ImpExportSyyWriter* self) {
-        hgm((ImpNonGriddedExporterBase*)(self));
+        DestroyExporter((ImpNonGriddedExporterBase*)(self));
     }
 
     /// <summary>
@@ -1073,7 +1073,7 @@ partial class Module1
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool CompareDbObjRefs(NativeLayouts.jx* self, ImpDbObjRef* _Left, ImpDbObjRef* _Right) {
-        return mra((ImpDbComponentRef*)(_Left), (ImpDbComponentRef*)(_Right));
+        return ComponentRefLess((ImpDbComponentRef*)(_Left), (ImpDbComponentRef*)(_Right));
     }
 
     [return: MarshalAs(UnmanagedType.U1)]

@@ -68,7 +68,7 @@ internal unsafe class NativeCore
     internal static void DebugBreak() { if (Debugger.IsAttached) Debugger.Break(); }
     internal static void* GetActiveWindow() { return null; }
     internal static int VariantClear(tagVARIANT* v) { *(long*)v = 0; return 0; }
-    internal static void icm(ulong bstr) { Marshal.FreeBSTR((IntPtr)(long)bstr); }
+    internal static void SysFreeString(ulong bstr) { Marshal.FreeBSTR((IntPtr)(long)bstr); }
 
     // Exit routines and the unwinding disposer of the script console panel.
     internal static void ExitHandler() { }
@@ -147,7 +147,7 @@ internal unsafe class NativeCore
     internal static void AssignPointer(NativeRecord8L* p, long value) { *(long*)p = value; }
     internal static void AssignPointer(NativeRecord8F* p, long value) { *(long*)p = value; }
     internal static void AssignPointer(iz* p, long value) { *(long*)p = value; }
-    internal static void mfb(ImpDbComponentRef* p, ImpDbComponentRef* other) { *(long*)p = *(long*)other; }
+    internal static void AssignComponentRef(ImpDbComponentRef* p, ImpDbComponentRef* other) { *(long*)p = *(long*)other; }
     internal static void gxr(ji* p, ji* other) { *(long*)p = *(long*)other; }
     internal static void kfx(boost.anq* p, boost.anq* other) { *(long*)p = *(long*)other; }
     internal static void kov(jj* p, jj* other) { *(long*)p = *(long*)other; }
@@ -220,7 +220,7 @@ internal unsafe class NativeCore
     internal static void EndProgress(ImpProgressUpdaterBase* p) { p->Done = true; }
 
     // Script console panel and render data.
-    internal static void kei(CImpScriptConsolePanel* panel) { Tidy(&panel->Text); }
+    internal static void DestructScriptConsolePanel(CImpScriptConsolePanel* panel) { Tidy(&panel->Text); }
     internal static ImpRgbData* GetRenderDataColor(CyPointRenderData* data, int recordNumber) { return data->Colors + recordNumber; }
     internal static void ReleaseRunnable(NativeRecord64A* p) { }
     internal static void ReleaseRunnable(NativeRecord64B* p) { }
@@ -246,18 +246,18 @@ internal unsafe class NativeCore
     internal static void kzy(aph* result, aph f, aph l, aph d, _Nonscalar_ptr_iterator_tag tag) { *(long**)result = CopyRange(*(long**)&f, *(long**)&l, *(long**)&d); }
 
     // Queries.
-    internal static void* kex(locale* p) { return p; }
-    internal static sbyte nhv(void* facet, sbyte c) { return (sbyte)char.ToLowerInvariant((char)(byte)c); }
-    internal static bool lfu(CyPceBlockId* left, CyPceBlockId* right) { return *(long*)left < *(long*)right; }
-    internal static bool mra(ImpDbComponentRef* left, ImpDbComponentRef* right) { return *(long*)left < *(long*)right; }
+    internal static void* GetCtypeFacet(locale* p) { return p; }
+    internal static sbyte ToLowerChar(void* facet, sbyte c) { return (sbyte)char.ToLowerInvariant((char)(byte)c); }
+    internal static bool BlockIdLess(CyPceBlockId* left, CyPceBlockId* right) { return *(long*)left < *(long*)right; }
+    internal static bool ComponentRefLess(ImpDbComponentRef* left, ImpDbComponentRef* right) { return *(long*)left < *(long*)right; }
     internal static bool kwl(CyPsCursorIdx* cursor) { return false; }
     internal static bool kwm(CyPsCursorIdx* cursor) { return false; }
     internal static int ijm(CyPointViewMgr* p, int pointSetId) { return -1; }
     internal static int mbl(int count) { return count; }
     internal static ushort iyn(boost.gregorian.greg_month* month) { return *(ushort*)month; }
-    internal static CWnd* mvt(void* window) { return (CWnd*)window; }
-    internal static ImpResolutionPrefsMgr* nja() { return null; }
-    internal static int njb(ImpResolutionPrefsMgr* p) { return *(int*)p; }
+    internal static CWnd* CWndFromHandle(void* window) { return (CWnd*)window; }
+    internal static ImpResolutionPrefsMgr* GetResolutionPrefsMgr() { return null; }
+    internal static int GetResolution(ImpResolutionPrefsMgr* p) { return *(int*)p; }
     internal static CRuntimeClass* nin() { return null; }
     internal static CRuntimeClass* njg() { return null; }
     internal static AFX_MSGMAP* kdl() { return null; }
@@ -345,7 +345,7 @@ internal unsafe class NativeCore
     internal static void mci(NativeBlock24Bytes35* p) { }
     internal static void hzm(NativeBlock24A* p) { }
     internal static void ibc(NativeBlock24C* p) { }
-    internal static void hgm(ImpNonGriddedExporterBase* p) { }
+    internal static void DestroyExporter(ImpNonGriddedExporterBase* p) { }
     internal static void hpa(CWaitCursor* p) { }
     internal static void htf(ImpAutoLock* p) { }
     internal static void hyl(NativeLayouts.cx._Sentry_base* p) { }
@@ -355,8 +355,8 @@ internal unsafe class NativeCore
     internal static void DestructGroupIdMapper(PceGroupIdMapper* p) { }
     internal static void mcq(Pnt3Dbl* p) { }
     internal static void mea(ImpRefCountableLocking* p) { }
-    internal static void mfa(ImpDbComponentRef* p) { }
-    internal static void mfr(ImpDArrayStorage* p) { }
+    internal static void ReleaseComponentRef(ImpDbComponentRef* p) { }
+    internal static void DestroyArrayStorage(ImpDArrayStorage* p) { }
     internal static void mtt(SECDynGridInsertConstraints* p) { }
     internal static void nav(CyPointViewMgr* p) { }
     internal static void naw(CyPointViewMgr* p) { }
