@@ -125,7 +125,7 @@ partial class Module1
         TidyString(a, true, 0ul);
     }
 
-    internal unsafe static NativeLayouts.cw* AssignStringRange(NativeLayouts.cw* a, NativeLayouts.cw* _Right)
+    internal unsafe static NativeLayouts.cw* AssignStringCopy(NativeLayouts.cw* a, NativeLayouts.cw* _Right)
     {
         if (a != _Right)
         {

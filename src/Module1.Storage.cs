@@ -134,7 +134,7 @@ internal partial class Module1
     /// AssignSubstring is skipped when both pointers hold the same address, so assigning an object
     /// to itself leaves it untouched. a is returned either way.
     /// </summary>
-    internal unsafe static NativeLayouts.bd* AssignIfDifferent(NativeLayouts.bd* a, NativeLayouts.bd* _Right)
+    internal unsafe static NativeLayouts.bd* AssignStringCopy(NativeLayouts.bd* a, NativeLayouts.bd* _Right)
     {
         if (a != _Right)
         {

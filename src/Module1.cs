@@ -149,7 +149,7 @@ partial class Module1
         return CopySubstring(self, _Right, 0, ulong.MaxValue);
     }
 
-    internal static unsafe void ClearWString(NativeLayouts.bd* self) {
+    internal static unsafe void ClearString(NativeLayouts.bd* self) {
         TidyString(self, true, 0);
     }
 
@@ -319,7 +319,7 @@ partial class Module1
     /// Moves _Right into self through TidyString and then MoveString. The address check makes
     /// self-assignment a no-op, so TidyString never runs on the string about to be moved from.
     /// </summary>
-    internal static unsafe NativeLayouts.bc* AssignStringSafe(NativeLayouts.bc* self, NativeLayouts.bc* _Right) {
+    internal static unsafe NativeLayouts.bc* AssignString(NativeLayouts.bc* self, NativeLayouts.bc* _Right) {
         if (self != _Right) {
             TidyString(self, true, 0);
             MoveString(self, _Right);
@@ -993,10 +993,10 @@ partial class Module1
     }
 
     /// <summary>
-    /// This is the wide-string counterpart of AssignStringSafe: TidyString, then MoveString,
+    /// This is the wide-string counterpart of AssignString: TidyString, then MoveString,
     /// skipped when both pointers are equal.
     /// </summary>
-    internal static unsafe NativeLayouts.bd* AssignWString(NativeLayouts.bd* self, NativeLayouts.bd* _Right) {
+    internal static unsafe NativeLayouts.bd* AssignString(NativeLayouts.bd* self, NativeLayouts.bd* _Right) {
         if (self != _Right) {
             TidyString(self, true, 0);
             MoveString(self, _Right);

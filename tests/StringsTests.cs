@@ -22,13 +22,13 @@ public unsafe class StringsTests
         cw source = default(cw), copy = default(cw), moved = default(cw), range = default(cw);
         Module1.toString("abc", &source);
         Module1.CopyString(&copy, &source);
-        Module1.AssignStringRange(&range, &source);
+        Module1.AssignStringCopy(&range, &source);
         Module1.AssignString(&moved, &copy);
         Assert.Equal("abc", Module1.toString((sbyte*)moved.Text));
         Assert.Equal("abc", Module1.toString((sbyte*)range.Text));
         Assert.Equal(0ul, copy.Length);
         Module1.AssignString(&moved, &moved);
-        Module1.AssignStringRange(&moved, &moved);
+        Module1.AssignStringCopy(&moved, &moved);
         Assert.Equal("abc", Module1.toString((sbyte*)moved.Text));
 
         bc left = default(bc), right = default(bc), kept = default(bc);
@@ -36,10 +36,10 @@ public unsafe class StringsTests
         Module1.AssignStringCopy(&left, &right);
         Module1.CopyString(&kept, &left);
         Assert.Equal("xyz", Native.Text(&kept));
-        Module1.AssignStringSafe(&left, &right);
+        Module1.AssignString(&left, &right);
         Assert.Equal("xyz", Native.Text(&left));
         Assert.Equal(0ul, right.Length);
-        Module1.AssignStringSafe(&left, &left);
+        Module1.AssignString(&left, &left);
         Assert.Equal("xyz", Native.Text(&left));
         Module1.ClearString(&left);
         Assert.Equal(0ul, left.Length);
@@ -53,13 +53,13 @@ public unsafe class StringsTests
         {
             source.Text = text;
             source.Length = 4;
-            Module1.AssignIfDifferent(&copy, &source);
+            Module1.AssignStringCopy(&copy, &source);
         }
         Assert.Equal("wide", new string((char*)copy.Text));
-        Module1.AssignWString(&moved, &copy);
+        Module1.AssignString(&moved, &copy);
         Assert.Equal("wide", new string((char*)moved.Text));
         Assert.True(copy.Text == null);
-        Module1.ClearWString(&moved);
+        Module1.ClearString(&moved);
         Assert.Equal(0ul, moved.Length);
     }
 }
